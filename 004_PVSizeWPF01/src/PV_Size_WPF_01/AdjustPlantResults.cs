@@ -1,0 +1,6 @@
+namespace PV_Size_WPF_01
+{
+    // Adjusting the DC size of the plant has adjusted the module string counts (ModuleString)
+    // or the number of parallell AC inverters (ParallellString).
+    enum AdjustPlantResults { None, ModuleString, ParallelString }
+}
