@@ -38,12 +38,13 @@ namespace PVSizeCalculatorComp {
             // class.
             System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
             string ctfFilePath = assembly.Location;
-            // The location must contain a backslash, because the text is cut at the last one to
-            // leave the folder. Example: in "C:\Plant\bin\PVSizeCalculatorComp.dll" the last
-            // backslash is at index 12, and removing from there to the end leaves "C:\Plant\bin".
-            int lastDelimiter = ctfFilePath.LastIndexOf("\\");
+            // The location must contain the platform's directory separator, because the text is
+            // cut at the last one to leave the folder. Example: in
+            // "C:\Plant\bin\PVSizeCalculatorComp.dll" the last separator is at index 12, and
+            // removing from there to the end leaves "C:\Plant\bin".
+            int lastDelimiter = ctfFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             // The separator is removed along with the file name, so the folder path passed on has
-            // no trailing backslash.
+            // no trailing separator.
             ctfFilePath = ctfFilePath.Remove(lastDelimiter, (ctfFilePath.Length - lastDelimiter));
             // Resource names are matched by substring, so this name must stay identical to the
             // name of the embedded archive. A resource whose name has a namespace in front of this

@@ -46,11 +46,11 @@ namespace PVSizeCalculatorComp
           // so the next two steps cut the file name off to leave only the folder.
           string ctfFilePath = assembly.Location;
 
-          // Finds the separator in front of the file name; the path is taken to be a Windows-style
-          // path that contains at least one backslash.
-          int lastDelimiter = ctfFilePath.LastIndexOf(@"\");
+          // Finds the separator in front of the file name; the path must contain at least one
+          // of the platform's directory separators.
+          int lastDelimiter = ctfFilePath.LastIndexOf(Path.DirectorySeparatorChar);
           
-          // Removes everything from that backslash to the end, leaving the folder with no trailing
+          // Removes everything from that separator to the end, leaving the folder with no trailing
           // separator. Example: a 30-character path whose last backslash is at index 20 gives
           // Remove(20, 10), which drops characters 20 to 29 and keeps characters 0 to 19.
           ctfFilePath = ctfFilePath.Remove(lastDelimiter, (ctfFilePath.Length - lastDelimiter));
