@@ -35,7 +35,7 @@ namespace BLPVSize
         /// DBNull, keep zero or empty values. Every other column is ignored. A non-null value that
         /// can't be converted throws from Convert and aborts the whole load.
         /// </summary>
-        private InverterData ParseInverterData(DataRow drInverter, DataColumnCollection dccInverter)
+        internal InverterData ParseInverterData(DataRow drInverter, DataColumnCollection dccInverter)
         {
             InverterData inverter = new InverterData();
             foreach (DataColumn dcInverter in dccInverter)

@@ -18,7 +18,8 @@ namespace BLPVSize
         public WeatherCollection GetCountyCitiesData(String strcountry)
         {
             WeatherCollection rtnLoction = new WeatherCollection();
-            String strQry=DBHelper.Instance.FormatString(DBHelper.Instance.SelectLocationQuery, "City") + DBHelper.Instance.FormatWhereClause(new string[] {"Country"}, new string[] {"="}, strcountry);
+            // The where clause goes in front of the template's ORDER BY, where SQL expects it.
+            String strQry=DBHelper.Instance.FormatString(DBHelper.Instance.SelectLocationQuery, "City").Replace(" Order by", DBHelper.Instance.FormatWhereClause(new string[] {"Country"}, new string[] {"="}, strcountry) + " Order by");
             // Writes the finished query text to the console on each call.
             Console.WriteLine(strQry);
             // Only the first table of the result set is read; a country with no matching rows

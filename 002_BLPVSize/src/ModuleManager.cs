@@ -28,7 +28,7 @@ namespace BLPVSize
        /// Vmppcoef and Pmpp turn DBNull into 0; a null in any other numeric column makes Convert
        /// throw and aborts the whole load.
        /// </summary>
-       private ModuleData ParseModuleData(DataRow drModule, DataColumnCollection dccModule) 
+       internal ModuleData ParseModuleData(DataRow drModule, DataColumnCollection dccModule) 
       {
           ModuleData module = new ModuleData();
           foreach (DataColumn c in dccModule)

@@ -7,8 +7,6 @@ using System.Xml.Schema;
 using System.Xml;
 using System.Data;
 using System.Data.OleDb;
-using System.Data.Odbc;
-using System.Windows.Forms;
 
 namespace BLPVSize
 {
