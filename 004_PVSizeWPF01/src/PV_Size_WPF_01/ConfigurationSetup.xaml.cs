@@ -1526,7 +1526,7 @@ namespace PV_Size_WPF_01
             t1.Text = results.VocMax.ResultValue.ToString();
             b1.Background = GetVisualState(results.VocMax.ResultParmState); 
             this.SetToolTip(b1, results.VocMax.NotifyInfo);
-            UocMaxOK_CheckBox.IsChecked = (results.VocMax.ResultParmState == ResultParmState.OK);
+            UocMaxOK_CheckBox.IsChecked = (results.VocMax.ResultParmState == ResultParmState.Normal);
             
             t2.Text = results.VmppMax.ResultValue.ToString();
             b2.Background = GetVisualState(results.VmppMax.ResultParmState); 
@@ -1607,14 +1607,14 @@ namespace PV_Size_WPF_01
             SolidColorBrush color;
 
       
-            // Any state other than OK or Warning, including unknown values, shows red.
+            // Any state other than Normal or ValueAlarm, including unknown values, shows red.
             switch(state)
             {
-                case ResultParmState.OK :
+                case ResultParmState.Normal :
                      color= new SolidColorBrush(Color.FromRgb(58, 178,0)); // Green color
                     break;
 
-                case ResultParmState.Warning :
+                case ResultParmState.ValueAlarm :
                     color= new  SolidColorBrush(Color.FromRgb(255, 108, 0)); //  Orange color
                     break;
 

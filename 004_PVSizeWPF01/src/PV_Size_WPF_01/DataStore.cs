@@ -7,6 +7,20 @@ namespace PV_Size_WPF_01
 {
     public partial class c_DataStore
     {
+        /// <summary>
+        /// The sizing study whose DLLManager runs the yield calculation on the study's inputs.
+        /// </summary>
+        public SizingStudyClass launcher_instance = new SizingStudyClass();
+
+        /// <summary>
+        /// True while the calculation library is working on a study.
+        /// </summary>
+        public bool AppDLLIsBusy;
+
+        /// <summary>
+        /// True from the request of a calculation until it ends or fails.
+        /// </summary>
+        public bool CalculationStart;
     }
 
     /// <summary>

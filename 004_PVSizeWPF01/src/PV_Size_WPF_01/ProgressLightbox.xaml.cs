@@ -12,11 +12,6 @@ using System.Collections;
 
 namespace PV_Size_WPF_01
 {
-    /// <summary>
-    /// Raised without arguments after outputs are written and the lightbox is hidden.
-    /// </summary>
-    public delegate void WorkDoneEventHandler();
-
     /// <summary>This user control is used to show the progress of the Yield caculation</summary>
     public partial class ProgressLightbox : UserControl
     {

@@ -1,3 +1,4 @@
+extern alias OleDbStandIn;
 using System;
 using System.Data;
 using System.Linq;
@@ -51,7 +52,7 @@ namespace PV_Size_WPF_01
                 datastore.WeatherDataList = lstweatherDataColl;
                 country_selection.ItemsSource = lstweatherDataColl.Distinct(new LocationDataComparer()).Select(location => location.Country);
             }
-            catch (System.Data.OleDb.OleDbException ex)
+            catch (OleDbStandIn::System.Data.OleDb.OleDbException ex)
             {
                 // On a database error the list stays null and the country box gets no items; the
                 // error is only logged.
