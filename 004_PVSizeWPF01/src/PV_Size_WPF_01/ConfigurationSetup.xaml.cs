@@ -231,6 +231,7 @@ namespace PV_Size_WPF_01
         /// <param name="e">event argument</param>
         private void PnominalChecked(object sender, RoutedEventArgs e)
         {
+            CalculationStartCheck();
             try
             {
                 CalculatePlantResuts(AdjustPlantResults.None);
@@ -252,6 +253,7 @@ namespace PV_Size_WPF_01
         /// <param name="e">event argument</param>
         private void PnominalUnchecked(object sender, RoutedEventArgs e)
         {
+            CalculationStartCheck();
 
             
         }
@@ -294,6 +296,7 @@ namespace PV_Size_WPF_01
         /// <param name="e">event argument</param>
         private void PnominalTextChanged(object sender, TextChangedEventArgs e)
         {
+            CalculationStartCheck();
             try
             {
                 CalculatePlantResuts(AdjustPlantResults.None);
@@ -342,7 +345,7 @@ namespace PV_Size_WPF_01
 
 
             // isDisconnetable is true only when a transformer model is selected and its Nw equals
-            // 2. The Disconnectable checkbox and datastore.IsDisconnectable are not read here.
+            // 2. The Disconnectable checkbox and datastore.DisconnectedAtNight are not read here.
             bool isDisconnetable = false;
             // Check transformer Nw == 2 ?
             if (pvTransformer != null) // transformer type != optional
@@ -860,6 +863,7 @@ namespace PV_Size_WPF_01
         {
             //Following methods should be called even when new transformer is not selected from drop down list
             LoadTransformerSpecifications();
+            datastore.HasTransformer = transformer_model.SelectedIndex != -1;
             try
             {
                 CalculatePlantResuts(AdjustPlantResults.None);
@@ -1242,6 +1246,12 @@ namespace PV_Size_WPF_01
                     }
                     break;
 
+            }
+            // A preset is written into the box without focus, so its binding, which updates on
+            // LostFocus, is told here.
+            if (losses_input != null)
+            {
+                losses_input.GetBindingExpression(TextBox.TextProperty).UpdateSource();
             }
         }
 

@@ -34,6 +34,10 @@ namespace PV_Size_WPF_01
             InitializeComponent();
 
             this.CalculatedResultsView.scrollablewindowsFormsHost.RegisterScrollViewer(this.scrollViewer);
+            // The footer and the hidden state check boxes show the shared store's values.
+            this.LayoutRoot.DataContext = new Expression.Blend.DataStore.Config_DataStore.Config_DataStore();
+            // A finished calculation closes the lightbox and reloads the results.
+            this.ProgressLightbox_view.workdone += new WorkDoneEventHandler(CalculationDone);
              
             Title = "PVSize " + App.AplicationVersion;
             DRAVEVIO.Logger.Logger.Instance.WriteInfo("Constructing relay command for PVSize menus....");
@@ -177,8 +181,51 @@ namespace PV_Size_WPF_01
                 }
             }
         }
+        /// <summary>
+        /// Site setup button: from the configuration view back to the site setup view.
+        /// </summary>
+        private void OnClickSiteSetup(object sender, RoutedEventArgs e)
+        {
+            this.SiteSetupButton.Visibility = Visibility.Collapsed;
+            this.SiteSetupView.Visibility = Visibility.Visible;
+            this.ConfigurationSetupButton.Visibility = Visibility.Visible;
+            this.ConfigurationSetupView.Visibility = Visibility.Collapsed;
+            this.CalculateResultsButton.Visibility = Visibility.Collapsed;
+            this.SiteSetupInformation.Visibility = Visibility.Collapsed;
+            this.navi_current.Text = "Site setup";
+        }
+        /// <summary>
+        /// Configuration setup button (from the site setup view) and Back to configuration button
+        /// (from the results view): shows the configuration view with the site in the footer.
+        /// </summary>
+        private void OnClickConfigurationSetup(object sender, RoutedEventArgs e)
+        {
+            this.SiteSetupButton.Visibility = Visibility.Visible;
+            this.SiteSetupView.Visibility = Visibility.Collapsed;
+            this.ConfigurationSetupButton.Visibility = Visibility.Collapsed;
+            this.ConfigurationSetupView.Visibility = Visibility.Visible;
+            this.CalculateResultsButton.Visibility = Visibility.Visible;
+            this.CalculatedResultsView.Visibility = Visibility.Collapsed;
+            this.SiteSetupInformation.Visibility = Visibility.Visible;
+            this.BackToConfigurationButton.Visibility = Visibility.Collapsed;
+            this.ExportToExcelButton.Visibility = Visibility.Collapsed;
+            this.PrintButton.Visibility = Visibility.Collapsed;
+            this.navi_current.Text = "Configuration setup";
+        }
+        /// <summary>
+        /// Calculate results button: shows the lightbox, whose progress bar starts the calculation
+        /// when it becomes visible with the start box (the store's CalculationStart) checked.
+        /// </summary>
+        private void OnClickCalculateResults(object sender, RoutedEventArgs e)
+        {
+            this.ProgressLightbox_view.Visibility = Visibility.Visible;
+            VisualStateManager.GoToState(this.ProgressLightbox_view, "Visible", true);
+        }
         private void CalculationDone()
         {
+            // Collapsing the lightbox raises LightboxIsVisibleChanged, which shows the results
+            // view when the calculation was started from the configuration view.
+            this.ProgressLightbox_view.Visibility = Visibility.Collapsed;
             // results containers matched calculation requests saved.
             this.CalculatedResultsView.LoadAllInformations();
         }
@@ -275,9 +322,15 @@ namespace PV_Size_WPF_01
 
         private void Window_Closing(object sender, CancelEventArgs e)
         {
+            // The user settings are kept for the next start.
+            MainViewModel mainviewmodel = new MainViewModel();
+            mainviewmodel.CloseCanExecute();
         }
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
+            // The user settings of the last session are loaded before the database check below.
+            MainViewModel mainviewmodel = new MainViewModel();
+            mainviewmodel.LoadCanExecute();
             // Validation waits for a timer tick instead of running here, and it runs only after
             // the window reports it is loaded.
             tmrShowWarning.Start();

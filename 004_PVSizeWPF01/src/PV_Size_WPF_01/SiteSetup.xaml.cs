@@ -529,6 +529,7 @@ namespace PV_Size_WPF_01
 
                 // Set even when no station matched, so WeatherInformation can become null.
                 this.datastore.WeatherInformation = weatherObj;
+                this.datastore.LocationSet = weatherObj != null;
               
                 if (weatherObj != null)
                 {
