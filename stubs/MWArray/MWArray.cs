@@ -15,7 +15,7 @@ namespace MathWorks.MATLAB.NET.Arrays
     /// <summary>
     /// Base of every array handed to or returned from a component function.
     /// </summary>
-    public abstract class MWArray : IDisposable
+    public abstract class MWArray
     {
         /// <summary>Rows and columns, MATLAB style.</summary>
         public abstract int[] Dimensions { get; }
@@ -27,13 +27,9 @@ namespace MathWorks.MATLAB.NET.Arrays
         /// <summary>The values as a .NET array: double[,] for numbers, char[,] for text, MWArray[] for a struct's fields.</summary>
         public abstract Array ToArray();
 
-        public void Dispose() { }
-
         public static implicit operator MWArray(double value) { return new MWNumericArray(value); }
-        public static implicit operator MWArray(int value) { return new MWNumericArray(value); }
         public static implicit operator MWArray(double[] values) { return new MWNumericArray(values); }
         public static implicit operator MWArray(double[,] values) { return new MWNumericArray(values); }
-        public static implicit operator MWArray(string value) { return new MWCharArray(value); }
     }
 
     /// <summary>
@@ -49,12 +45,6 @@ namespace MathWorks.MATLAB.NET.Arrays
         public MWNumericArray(double[,] values) { this.values = (double[,])values.Clone(); }
 
         public override int[] Dimensions { get { return new int[] { values.GetLength(0), values.GetLength(1) }; } }
-
-        /// <summary>One-based element access (row, column), as in MATLAB.</summary>
-        public double this[int row, int column]
-        {
-            get { return values[row - 1, column - 1]; }
-        }
 
         public override Array ToArray() { return (double[,])values.Clone(); }
 
@@ -78,8 +68,6 @@ namespace MathWorks.MATLAB.NET.Arrays
 
         public static implicit operator MWNumericArray(double value) { return new MWNumericArray(value); }
         public static implicit operator MWNumericArray(int value) { return new MWNumericArray(value); }
-        public static implicit operator MWNumericArray(double[] values) { return new MWNumericArray(values); }
-        public static implicit operator MWNumericArray(double[,] values) { return new MWNumericArray(values); }
 
         public override string ToString()
         {
@@ -120,7 +108,6 @@ namespace MathWorks.MATLAB.NET.Arrays
             return chars;
         }
 
-        public static implicit operator MWCharArray(string text) { return new MWCharArray(text); }
 
         public override string ToString() { return text; }
     }
