@@ -674,6 +674,7 @@ namespace PV_Size_WPF_01
                                          select trans.TransformerType);
 
                 transformer_type.IsEnabled = true;
+                transformer_model.IsEnabled = true;
 
                 // TransformerSel is compared case-insensitively. "optional" lists "no transformer"
                 // first, "mandatory" lists only real types, and any other value disables the whole
