@@ -22,6 +22,8 @@ namespace PV_Size_WPF_01
         private bool progressOngoing = false;
         /// <summary>Contains the functionality to perform Yield calcualtion using donet and c#</summary>
         private YieldCalculation yieldCalculation = new YieldCalculation();
+        /// <summary>The worker of the current run; the calculation's progress is reported through it to the progress bar</summary>
+        private BackgroundWorker worker;
 
         /// <summary> event thant will be fired after all the outputs are displayed in the UI/Outputs tab</summary>
         public event WorkDoneEventHandler workdone;
@@ -227,6 +229,8 @@ namespace PV_Size_WPF_01
             {
                 this.progressBarPercent.Text = percentage.ToString();
             }
+            // Hands the percentage on to the worker, whose ProgressChanged moves the bar.
+            worker.ReportProgress(percentage);
 
         }
         /// <summary>Triggered when the progress bar visiblity is changed;  Checks the start flag to start the calcualtion automatically</summary>
@@ -253,7 +257,7 @@ namespace PV_Size_WPF_01
             this.CalculationEnd_CheckBox.IsChecked = false;
             // RunWorkerAsync captures the UI synchronization context, so ProgressChanged and
             // RunWorkerCompleted run on the UI thread.
-            BackgroundWorker worker = new BackgroundWorker();
+            worker = new BackgroundWorker();
             worker.DoWork += worker_DoWork;
             worker.ProgressChanged += worker_ProgressChanged;
             worker.RunWorkerCompleted += worker_RunWorkerCompleted;
