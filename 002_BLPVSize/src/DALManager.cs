@@ -45,11 +45,8 @@ namespace BLPVSize
                     while (objReader.Read())
                     {
                         InverterData inv = new InverterData();
-                        returnType = inv.FillDBValues(objReader);
-                        // A row that fails to load is skipped without ending the load, but
-                        // returnType keeps only the last row's result, so the method's result
-                        // depends on the final row.
-                        if (returnType != Globals.ReturnType.Failure)
+                        // A row that fails to load is skipped without ending the load.
+                        if (inv.FillDBValues(objReader) != Globals.ReturnType.Failure)
                             colInverters.Add(inv.Type, inv);
                     }
                     objReader.Close();
@@ -88,10 +85,9 @@ namespace BLPVSize
                     if (parName.Equals("LocationCol") && string.IsNullOrEmpty(param1))
                     {
 
-                        // The count is taken first to size the array. ExecuteScalarSQL returns 0
-                        // on a database error, which gives an empty array. If the reader then
-                        // yields more rows than were counted, the index write throws and the catch
-                        // returns Failure.
+                        // The count is taken first to size the array. A database error in
+                        // ExecuteScalarSQL throws, and the catch returns Failure. If the reader then
+                        // yields more rows than were counted, the index write throws likewise.
                         strSql = "SELECT Count('Country') from (select distinct Country from Location)";
                         iRowCount = objData.ExecuteScalarSQL(strSql);
                         arrResults = new string[iRowCount];
@@ -106,6 +102,11 @@ namespace BLPVSize
                             }
                             objReader.Close();
                             return objData.CloseConnection();
+                        }
+                        else
+                        {
+                            objData.CloseConnection();
+                            return Globals.ReturnType.Failure;
                         }
                     }
                     else if (!string.IsNullOrEmpty(param1) && parName.Equals("City"))
@@ -198,6 +199,7 @@ namespace BLPVSize
             {
 
                 Debug.WriteLine(ex.ToString());
+                if (objReader != null) { objReader.Close(); objData.CloseConnection(); }
                 return Globals.ReturnType.Failure;
             }
 
@@ -250,6 +252,7 @@ namespace BLPVSize
             }
             catch
             {
+                if (objReader != null) { objReader.Close(); objData.CloseConnection(); }
                 return Globals.ReturnType.Failure;
             }
         }
@@ -261,12 +264,14 @@ namespace BLPVSize
         }
 
         /// <summary>
-        /// This only drops references and does not close the reader or the connection.
+        /// Closes the reader and the connection, then drops the references.
         /// </summary>
         protected virtual void Dispose (bool disposing)
         {
             if(disposing)
             {
+                if (objReader != null) objReader.Close();
+                if (objData != null) objData.Dispose();
                 objData = null;
                 objReader = null;
                 objModuledata = null;

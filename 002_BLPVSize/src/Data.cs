@@ -97,7 +97,8 @@ namespace BLPVSize
                     objConnection.Open();
                 OleDbCommand objCommand = new OleDbCommand(SQL, objConnection);
                 // The cast expects an Int32 result, as a COUNT yields. Any other type throws
-                // InvalidCastException, which is not caught here.
+                // InvalidCastException, which is not caught here; a database error is printed
+                // and thrown on, so that a failed count is not taken for zero.
                 int intRowCount = (int)objCommand.ExecuteScalar();
                 return intRowCount;
             }
@@ -105,7 +106,7 @@ namespace BLPVSize
             {
 
                 Console.WriteLine(ex.ToString());
-                return 0;
+                throw;
             }
 
         }
@@ -125,7 +126,7 @@ namespace BLPVSize
             {
 
                 Console.WriteLine(ex.ToString());
-                return 0;
+                throw;
             }
 
         }
@@ -181,6 +182,7 @@ namespace BLPVSize
         {
             if (disposing)
             {
+                if (objConnection != null) objConnection.Dispose();
                 objConnection = null;
             }
         }

@@ -59,12 +59,12 @@ namespace BLPVSize
             SubFunctions SF = null;
             try
             {
-                // The exception is swallowed, so if this construction fails SF stays null and the
-                // SF_MCRLoading call below throws.
+                // A failure here is thrown on to the caller with its own cause.
                 SF = new SubFunctions();
             }
             catch (Exception)
             {
+                throw;
             }
 
             this.OnChanged(10);
