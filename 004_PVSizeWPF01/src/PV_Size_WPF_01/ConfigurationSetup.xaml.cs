@@ -1795,9 +1795,9 @@ namespace PV_Size_WPF_01
         private void ModuleString(int value, bool increase)
         {
 
-            // Expects an integer or empty text. Other text makes Convert.ToInt32 throw
-            // FormatException, and this method does not catch it.
-            var temp = String.IsNullOrEmpty(ModulesPerString_input.Text) ? IntPtr.Zero.ToInt32() : Convert.ToInt32(ModulesPerString_input.Text);
+            // The text is read in the current culture and rounded; text that is not a number
+            // counts as 0.
+            var temp = String.IsNullOrEmpty(ModulesPerString_input.Text) ? IntPtr.Zero.ToInt32() : Convert.ToInt32(ModulesPerString_input.Text.TryParse());
             int tempValue = temp;
             int result = tempValue;
 
@@ -1824,7 +1824,7 @@ namespace PV_Size_WPF_01
         private void ParallelString(int value, bool increase)
         {
 
-            var temp = String.IsNullOrEmpty(ParallelStrings_input.Text) ? IntPtr.Zero.ToInt32() : Convert.ToInt32(ParallelStrings_input.Text);
+            var temp = String.IsNullOrEmpty(ParallelStrings_input.Text) ? IntPtr.Zero.ToInt32() : Convert.ToInt32(ParallelStrings_input.Text.TryParse());
             int tempValue = temp;
             int result = tempValue;
 

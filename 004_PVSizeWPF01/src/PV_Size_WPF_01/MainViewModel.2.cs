@@ -189,11 +189,13 @@ namespace PV_Size_WPF_01
 				MessageBoxResult messageBoxResult = System.Windows.MessageBox.Show("Do you want to save changes?", "New PVSize project", System.Windows.MessageBoxButton.YesNoCancel, System.Windows.MessageBoxImage.Exclamation);
 				switch(messageBoxResult)
 				{
-				// The reset to defaults follows whether or not the save dialog was confirmed.
+				// The reset to defaults follows only a save that cleared Dirty; a cancelled save
+				// dialog keeps the project as it is.
 				case MessageBoxResult.Yes:
+					SaveCanExecute();
+					if (datastore.Dirty) break;
 					// Set before the store is replaced, and not cleared anywhere in this method.
 					LoadingDefaultSettings = true;
-					SaveCanExecute();
 					datastore = datastore.DefaultConfig();
 					// Assigned only when different, so no change notification is raised when the
 					// view is already on site setup.
@@ -277,6 +279,7 @@ namespace PV_Size_WPF_01
 				}
 				catch (InvalidOperationException ex)
 				{
+					datastore.IsFileLoading = false;
 					string str = string.Format("The file is invalid format. The reason is {0}", ex);
 					DRAVEVIO.Logger.Logger.Instance.WriteError(str);
 					System.Windows.MessageBox.Show(str, "PVSize Error", MessageBoxButton.OK, MessageBoxImage.Hand);

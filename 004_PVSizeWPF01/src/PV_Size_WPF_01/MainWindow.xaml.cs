@@ -167,7 +167,8 @@ namespace PV_Size_WPF_01
                     if (mainviewmodel.datastore.CalculationStart)
                     {
                         this.ProgressLightbox_view.Visibility = Visibility.Visible;
-                        // to display output solar yields
+                        // to display output solar yields; removed first, so the handler is added once
+                        this.ProgressLightbox_view.workdone -= new WorkDoneEventHandler(CalculationDone);
                         this.ProgressLightbox_view.workdone += new WorkDoneEventHandler(CalculationDone);
 
                         VisualStateManager.GoToState(this.ProgressLightbox_view, "Visible", true);
@@ -251,6 +252,9 @@ namespace PV_Size_WPF_01
                 bool? print = pd.ShowDialog();
                 if (print == true)
                 {
+                    // Begun before anything here can fail, so the catch below always has an
+                    // initialization to end.
+                    this.CalculatedResultsView.BeginInit();
                     DRAVEVIO.Logger.Logger.Instance.WriteInfo("Preparing calculated result print document...");
 
                     PrintCapabilities capabilities =
@@ -276,7 +280,6 @@ namespace PV_Size_WPF_01
                     capabilities.PageImageableArea.OriginHeight + outputExtraMargin);
 
                     //update the layout of WPF visual as per the print dimension
-                    this.CalculatedResultsView.BeginInit();
                     // A layout transform, not a render transform, so the Measure and Arrange calls
                     // below work with the scaled size.
                     this.CalculatedResultsView.LayoutTransform = new ScaleTransform(scale2, scale2);

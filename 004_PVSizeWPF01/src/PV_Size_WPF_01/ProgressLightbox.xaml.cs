@@ -100,6 +100,7 @@ namespace PV_Size_WPF_01
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
             Logger.Instance.WriteTrace("Calling 'CalculateEnergyYield' method in  DoWork method");
+            this.yieldCalculation.hndProgress -= ProgressBarChanged;//subscribed once, however many runs there are
             this.yieldCalculation.hndProgress += ProgressBarChanged;//event fired to show the matlab progress 
             // Reset before the call so a cancel from an earlier run does not suppress this one;
             // the flag is read again only after the call returns.

@@ -167,7 +167,7 @@ namespace PV_Size_WPF_01
 
             // get the window value of a windowsformshost
              generalTransform = this.TransformToAncestor(root);
-            Rect controlRect = generalTransform.TransformBounds(new Rect(Padding.Left, Padding.Right, this.RenderSize.Width, this.RenderSize.Height));
+            Rect controlRect = generalTransform.TransformBounds(new Rect(Padding.Left, Padding.Top, this.RenderSize.Width, this.RenderSize.Height));
 
             // intersect the blocks
             Rect intersect = Rect.Intersect( viewportRect, controlRect );
@@ -198,7 +198,7 @@ namespace PV_Size_WPF_01
 
                 // Create a region corresponding to the viewport in which the childform
                 // is being hsown.
-                IntPtr hRgn = CreateRectRgn( _topLeftX, _topLeftY, _bottomRightX, _bottomRightY + 21);
+                IntPtr hRgn = CreateRectRgn( _topLeftX, _topLeftY, _bottomRightX, _bottomRightY);
 
                 // Clip the region.
                 SetWindowRgn( Handle, hRgn, true );

@@ -129,7 +129,7 @@ namespace PV_Size_WPF_01
             blnLoading = false;
             LocationManager objLocationMgr = new LocationManager();
             lstweatherDataColl = objLocationMgr.GetLocationData().ToList();
-            Expression.Blend.DataStore.Config_DataStore.Config_DataStore datastore = new Expression.Blend.DataStore.Config_DataStore.Config_DataStore();
+            datastore = new Expression.Blend.DataStore.Config_DataStore.Config_DataStore();
             LayoutRoot.DataContext = datastore;
             LocationManager objLocation = new LocationManager();
             lstweatherDataColl = objLocation.GetLocationData().ToList();
@@ -583,12 +583,12 @@ namespace PV_Size_WPF_01
                 }
                 else
                 {
-                    // Saved values must be whole-number text, because Convert.ToInt32 throws
-                    // FormatException on text such as "12.5".
+                    // Saved values are read in the current culture and rounded to whole degrees,
+                    // so text such as "12.5" gives 12.
                     if (!string.IsNullOrEmpty(this.datastore.Azimuth))
-                        intAzimuthAngle_UI = Convert.ToInt32(this.datastore.Azimuth);
+                        intAzimuthAngle_UI = Convert.ToInt32(this.datastore.Azimuth.TryParse());
                     if (!string.IsNullOrEmpty(this.datastore.Tilt))
-                        intTiltAngle_UI = Convert.ToInt32(this.datastore.Tilt);
+                        intTiltAngle_UI = Convert.ToInt32(this.datastore.Tilt.TryParse());
                 }
 
             }

@@ -99,8 +99,14 @@ namespace Expression.Blend.DataStore.Config_DataStore
             System.Xml.Serialization.XmlSerializer xmlSer = new System.Xml.Serialization.XmlSerializer(typeof(Config_DataStore));
             System.IO.TextWriter textWrt = new System.IO.StreamWriter(fileName);
 
-            xmlSer.Serialize(textWrt, this);
-            textWrt.Close();
+            try
+            {
+                xmlSer.Serialize(textWrt, this);
+            }
+            finally
+            {
+                textWrt.Close();
+            }
             // Dirty is cleared only after the write completes. If the file cannot be created or
             // written, the exception leaves Dirty as it was.
             Config_DataStoreGlobalStorage.Singleton.Dirty = false;
@@ -133,8 +139,14 @@ namespace Expression.Blend.DataStore.Config_DataStore
             // Deserialize2 reads this layout back.
             validate();
             FileStream fileOut = File.Create(fileName);
-            XamlWriter.Save(this, fileOut);
-            fileOut.Close();
+            try
+            {
+                XamlWriter.Save(this, fileOut);
+            }
+            finally
+            {
+                fileOut.Close();
+            }
 
         }
 
@@ -154,10 +166,16 @@ namespace Expression.Blend.DataStore.Config_DataStore
             safeSettings.XmlResolver = null;
             XmlReader safeReader = XmlReader.Create(textRd, safeSettings);
 
-            // Returns null if the root element deserializes to another type.
-            valueObject = xmlSer.Deserialize(safeReader) as Config_DataStore;
-            safeReader.Close();
-            textRd.Close();
+            try
+            {
+                // Returns null if the root element deserializes to another type.
+                valueObject = xmlSer.Deserialize(safeReader) as Config_DataStore;
+            }
+            finally
+            {
+                safeReader.Close();
+                textRd.Close();
+            }
 
             System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(fileName);  // filename is the input XML file
             reader.XmlResolver = null;
@@ -181,7 +199,11 @@ namespace Expression.Blend.DataStore.Config_DataStore
 
             // Add the schema to the input file.
             vreader.Schemas.Add(schemaCol);
+            // Reading the file through the validating reader is what validates it.
+            while (vreader.Read()) { }
             vreader.Close();
+            schemaReader.Close();
+            schemaStream.Close();
 
             // Only one message is returned, and the handler overwrites it on each error, so this
             // holds the last error raised.
@@ -225,9 +247,15 @@ namespace Expression.Blend.DataStore.Config_DataStore
                 }
                 // The check read the stream to its end, so it must be rewound or XamlReader would
                 // start at the end of the file.
-                fileIn.Position = 0;
-                valueObject = XamlReader.Load(fileIn) as Config_DataStore;
-                fileIn.Close();
+                try
+                {
+                    fileIn.Position = 0;
+                    valueObject = XamlReader.Load(fileIn) as Config_DataStore;
+                }
+                finally
+                {
+                    fileIn.Close();
+                }
                 Config_DataStoreGlobalStorage.Singleton.Loading = false;
                 // Registration happens only after Loading is cleared and only when loading
                 // succeeded.
@@ -952,7 +980,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             set
             {
                 Config_DataStoreGlobalStorage.Singleton.AnnualSystemOutput = value;
-                propertyChanged(this, new PropertyChangedEventArgs("annualSystemOutput"));
+                propertyChanged(this, new PropertyChangedEventArgs("AnnualSystemOutput"));
             }
         }
 

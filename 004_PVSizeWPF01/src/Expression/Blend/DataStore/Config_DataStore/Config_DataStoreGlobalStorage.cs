@@ -70,7 +70,8 @@ namespace Expression.Blend.DataStore.Config_DataStore
                 if (!weakReference.IsAlive) continue;
 
                 Config_DataStore dataStore = (Config_DataStore)weakReference.Target;
-                dataStore.FirePropertyChanged(property);
+                // The store can still be collected between the check above and this read.
+                if (dataStore != null) dataStore.FirePropertyChanged(property);
             }
         }
 
@@ -1181,7 +1182,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
                 if (this._annualSystemOutput != value)
                 {
                     this._annualSystemOutput = value;
-                    this.OnPropertyChanged("annualSystemOutput");
+                    this.OnPropertyChanged("AnnualSystemOutput");
                 }
 
             }
