@@ -128,13 +128,13 @@ namespace DRAVEVIO.Logger
             CloseLogFile();
         }
 
-        public void WriteTrace(string tranceInfo)
+        public void WriteTrace(string traceInfo)
         {
             OpenLogFile(FileName, true);
             if (logFile != null)
                 if (!disableLog)
                 {
-                    string infoStr = string.Format(" {0} : Trace:  {1}", DateTime.Now.ToLongTimeString(), tranceInfo);
+                    string infoStr = string.Format(" {0} : Trace:  {1}", DateTime.Now.ToLongTimeString(), traceInfo);
                     logFile.WriteLine(infoStr);
                 }
             CloseLogFile();
