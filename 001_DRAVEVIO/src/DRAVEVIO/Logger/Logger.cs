@@ -59,7 +59,7 @@ namespace DRAVEVIO.Logger
                         case "IsDisableLog":
                             // Only "true", in any letter case, disables logging. Any other value
                             // turns it on.
-                            this.disableLog = (string.Compare(currentConfigValue,"true",true)==0)? true:false;
+                            this.disableLog = string.Compare(currentConfigValue,"true",true)==0;
                             break;
                     }
                 }
