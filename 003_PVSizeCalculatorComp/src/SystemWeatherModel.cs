@@ -338,14 +338,14 @@ namespace PVSizeCalculatorComp
 
                 // Hourly shares of the day's global (rt) and diffuse (rd) irradiation, scaled so
                 // that the 24 hours give back the daily totals.
-                double a = 0.409 + 0.5016 * Math.Sin(ws - Rad(60)), bb = 0.6609 - 0.4767 * Math.Sin(ws - Rad(60));
+                double a = 0.409 + 0.5016 * Math.Sin(ws - Rad(60)), b = 0.6609 - 0.4767 * Math.Sin(ws - Rad(60));
                 double[] rt = new double[24], rd = new double[24];
                 double sumT = 0, sumD = 0;
                 for (int h = 0; h < 24; h++)
                 {
                     double cw = Math.Cos(Rad(15.0 * (h + 0.5 - 12.0))), above = cw - Math.Cos(ws);
                     if (above <= 0 || altitude[m, h] <= 0) continue;
-                    rt[h] = (a + bb * cw) * above;
+                    rt[h] = (a + b * cw) * above;
                     rd[h] = above;
                     sumT += rt[h];
                     sumD += rd[h];
