@@ -361,14 +361,14 @@ namespace PVSizeCalculatorComp
 
                     double planeAzimuth, planeAltitude;
                     PlaneOrientation(mounting, tilt, azimuth, axisPanel, altitude[m, h], sunAzimuth[m, h], out planeAzimuth, out planeAltitude);
-                    double sun0 = altitude[m, h], sun1 = sunAzimuth[m, h];
-                    double beam = Args.Scalar(GT_DirectOnPlane(1, new MWArray[] { sun0, sun1, beamNormal, planeAzimuth, planeAltitude })[0]);
-                    double sky = Args.Scalar(GT_HayAndDaviesModel(1, new MWArray[] { zenith[m, h], sun0, sun1, diffuse,
+                    double sunAlt = altitude[m, h], sunAz = sunAzimuth[m, h];
+                    double beam = Args.Scalar(GT_DirectOnPlane(1, new MWArray[] { sunAlt, sunAz, beamNormal, planeAzimuth, planeAltitude })[0]);
+                    double sky = Args.Scalar(GT_HayAndDaviesModel(1, new MWArray[] { zenith[m, h], sunAlt, sunAz, diffuse,
                         beamNormal / i0n, planeAzimuth, planeAltitude })[0]);
                     double ground = global * Albedo * (1 - Math.Sin(Rad(planeAltitude))) / 2.0;
                     g[m, h] = beam + sky + ground;
                     double slope = 90.0 - planeAltitude;
-                    geff[m, h] = beam * IncidenceModifier(Deg(Math.Acos(CosIncidence(sun0, sun1, planeAzimuth, planeAltitude))))
+                    geff[m, h] = beam * IncidenceModifier(Deg(Math.Acos(CosIncidence(sunAlt, sunAz, planeAzimuth, planeAltitude))))
                         + sky * IncidenceModifier(59.7 - 0.1388 * slope + 0.001497 * slope * slope)
                         + ground * IncidenceModifier(90.0 - 0.5788 * slope + 0.002693 * slope * slope);
                 }
