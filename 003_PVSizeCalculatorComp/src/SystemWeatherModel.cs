@@ -373,9 +373,7 @@ namespace PVSizeCalculatorComp
                         + ground * IncidenceModifier(90.0 - 0.5788 * slope + 0.002693 * slope * slope);
                 }
 
-                double[] day = new double[24];
-                for (int h = 0; h < 24; h++) day[h] = rt[h];
-                double[] t = Args.Vector(GT_SineExpTempModel(1, new MWArray[] { day, tMin[m], tMax[m] })[0]);
+                double[] t = Args.Vector(GT_SineExpTempModel(1, new MWArray[] { rt, tMin[m], tMax[m] })[0]);
                 for (int h = 0; h < 24; h++) tamb[m, h] = t[h];
             }
             return new MWArray[] { g, tamb, geff };
