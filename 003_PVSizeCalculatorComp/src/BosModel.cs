@@ -390,16 +390,16 @@ namespace PVSizeCalculatorComp
             double pn = Args.Field(tfo, "Pmax"), pll = Args.Field(tfo, "Pll") / 1000.0, pnl = Args.Field(tfo, "Pnl") / 1000.0;
             double ntfo = Args.Field(sizing, "Ntfo"), share = Args.Field(sizing, "Ninv") / ntfo;
             bool disconnect = Args.Field(sizing, "disconnectAtNight") != 0;
-            double[,] pac = Args.Matrix(inv["Pnet"]), night = Args.Matrix(inv["Night"]);
+            double[,] pnet = Args.Matrix(inv["Pnet"]), night = Args.Matrix(inv["Night"]);
             double[] days = SystemWeatherModel.Days();
 
-            double[,] hourly = new double[pac.GetLength(0), pac.GetLength(1)];
-            double[] monthly = new double[pac.GetLength(0)];
+            double[,] hourly = new double[pnet.GetLength(0), pnet.GetLength(1)];
+            double[] monthly = new double[pnet.GetLength(0)];
             for (int m = 0; m < hourly.GetLength(0); m++)
             {
                 for (int h = 0; h < hourly.GetLength(1); h++)
                 {
-                    double load = Math.Max(0, pac[m, h]) / 1000.0 * share / pn;
+                    double load = Math.Max(0, pnet[m, h]) / 1000.0 * share / pn;
                     double perTfo = (disconnect && night[m, h] == 1 ? 0 : pnl) + pll * load * load;
                     hourly[m, h] = perTfo * ntfo;
                     monthly[m] += hourly[m, h];
