@@ -67,7 +67,7 @@ namespace PVSizeCalculatorComp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MWStructArray InputSizing(int Nseries, int Nparal, long Ninv, int hasTransformer, int disconnectAtNight, int Nw, int Ntfo, int tfoSelection)
         {
-            return Fields(MethodBase.GetCurrentMethod(), Nseries, Nparal, (double)Ninv, hasTransformer, disconnectAtNight, Nw, Ntfo, tfoSelection);
+            return Fields(MethodBase.GetCurrentMethod(), Nseries, Nparal, Ninv, hasTransformer, disconnectAtNight, Nw, Ntfo, tfoSelection);
         }
 
         /// <summary>All inputs of PVSizeYieldCalculation in one struct.</summary>
