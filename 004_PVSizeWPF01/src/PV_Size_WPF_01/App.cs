@@ -11,7 +11,6 @@ namespace PV_Size_WPF_01
     using System.Windows.Interop;
 
     using BLPVSize;
-    using PVSize;
     using Logger = DRAVEVIO.Logger;
 
     public partial class App : System.Windows.Application
