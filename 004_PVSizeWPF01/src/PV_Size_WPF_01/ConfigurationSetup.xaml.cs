@@ -51,7 +51,7 @@ namespace PV_Size_WPF_01
         private System.Windows.Threading.DispatcherTimer tmrSpinDown = new System.Windows.Threading.DispatcherTimer();
         private System.Windows.Threading.DispatcherTimer tmrModuleStringSpinDown = new System.Windows.Threading.DispatcherTimer();
         private List<ModuleData> lstModules;
-        private List<TransformerData> lstTramsformer;
+        private List<TransformerData> lstTransformer;
         private List<InverterData> lstInverData;
         private bool blnConfigurationSetupLoading = false;
         private Config_DataStore datastore;
@@ -110,11 +110,11 @@ namespace PV_Size_WPF_01
 
             TransformerManager transformerManager = new TransformerManager();
             var transComparer = new TransformerDataComparer();
-            lstTramsformer = transformerManager.GetTransformerData().ToList();
-            datastore.TransformerDataList = lstTramsformer;
+            lstTransformer = transformerManager.GetTransformerData().ToList();
+            datastore.TransformerDataList = lstTransformer;
             // Populate Transformer  combo box
 
-            transformer_type.ItemsSource = from transformer in lstTramsformer.Distinct(transComparer)
+            transformer_type.ItemsSource = from transformer in lstTransformer.Distinct(transComparer)
                                            select transformer.TransformerType;
 
             // Display G values
@@ -234,7 +234,7 @@ namespace PV_Size_WPF_01
             CalculationStartCheck();
             try
             {
-                CalculatePlantResuts(AdjustPlantResults.None);
+                CalculatePlantResults(AdjustPlantResults.None);
             }
             catch (Exception ex)
             {
@@ -278,7 +278,7 @@ namespace PV_Size_WPF_01
         {
             try
             {
-                CalculatePlantResuts(AdjustPlantResults.None);
+                CalculatePlantResults(AdjustPlantResults.None);
             }
             catch (Exception ex)
             {
@@ -299,7 +299,7 @@ namespace PV_Size_WPF_01
             CalculationStartCheck();
             try
             {
-                CalculatePlantResuts(AdjustPlantResults.None);
+                CalculatePlantResults(AdjustPlantResults.None);
             }
             catch (Exception ex)
             {
@@ -311,10 +311,10 @@ namespace PV_Size_WPF_01
         }
 
         /// <summary>
-        /// CalculatePlantResuts method calculates the results and displays.
+        /// CalculatePlantResults method calculates the results and displays.
         /// </summary>
         /// <param name="adjustPlantResults">Indicates the which type of calculation module string or parallel string or normal</param>
-        private void CalculatePlantResuts(AdjustPlantResults adjustPlantResults)
+        private void CalculatePlantResults(AdjustPlantResults adjustPlantResults)
         {
 
             // None runs a full manager.Calculate. ModuleString and ParallelString instead pass the
@@ -344,15 +344,15 @@ namespace PV_Size_WPF_01
             }
 
 
-            // isDisconnetable is true only when a transformer model is selected and its Nw equals
+            // isDisconnectable is true only when a transformer model is selected and its Nw equals
             // 2. The Disconnectable checkbox and datastore.DisconnectedAtNight are not read here.
-            bool isDisconnetable = false;
+            bool isDisconnectable = false;
             // Check transformer Nw == 2 ?
             if (pvTransformer != null) // transformer type != optional
             {
                 if (pvTransformer.Nw == 2)
                 {
-                    isDisconnetable = true;
+                    isDisconnectable = true;
                 }
             }
        
@@ -395,15 +395,15 @@ namespace PV_Size_WPF_01
                                 ulong.TryParse(ParallelStrings_input.Text, out value);
                             }
 
-                            plantResults = manager.AdjustPlantResults(value, isSuccessfullyConverted, isDisconnetable);
+                            plantResults = manager.AdjustPlantResults(value, isSuccessfullyConverted, isDisconnectable);
                         }
                         else
                         {
                             plantResults = manager.Calculate(pnominal, TambMin_input.Text.TryParse(),
-                                                             TambMax_input.Text.TryParse(), pvModule, pvInverter, isDisconnetable);
+                                                             TambMax_input.Text.TryParse(), pvModule, pvInverter, isDisconnectable);
                         }
                         // DisplayPlantResults rewrites ModulesPerString_input and
-                        // ParallelStrings_input, so this call re-enters CalculatePlantResuts
+                        // ParallelStrings_input, so this call re-enters CalculatePlantResults
                         // through their TextChanged handlers.
                         DisplayPlantResults(plantResults, adjustPlantResults);
                     }
@@ -438,11 +438,11 @@ namespace PV_Size_WPF_01
                                 ulong.TryParse(ParallelStrings_input.Text, out value);
                             }
 
-                            plantResults = manager.AdjustPlantResults(value, isSuccessfullyConverted, isDisconnetable);
+                            plantResults = manager.AdjustPlantResults(value, isSuccessfullyConverted, isDisconnectable);
                         }
                         else
                             plantResults = manager.Calculate(modules, TambMin_input.Text.TryParse(),
-                                                                 TambMax_input.Text.TryParse(), pvModule, pvInverter, isDisconnetable);
+                                                                 TambMax_input.Text.TryParse(), pvModule, pvInverter, isDisconnectable);
 
                         
                         DisplayPlantResults(plantResults, adjustPlantResults);
@@ -500,7 +500,7 @@ namespace PV_Size_WPF_01
                 NumberOfModulesPerInverter_output.Text = "---";
                 TotalPVpower_output.Text = "---";
                 // Clearing these boxes raises their TextChanged handlers, which run
-                // CalculatePlantResuts again. With the inputs still incomplete, that run comes
+                // CalculatePlantResults again. With the inputs still incomplete, that run comes
                 // back here and sets the same empty text, which raises no further event.
                 ModulesPerString_input.Text = "";
                 ParallelStrings_input.Text = "";
@@ -519,7 +519,7 @@ namespace PV_Size_WPF_01
         {
             try
             {
-                CalculatePlantResuts(AdjustPlantResults.None);
+                CalculatePlantResults(AdjustPlantResults.None);
             }
             catch (Exception ex)
             {
@@ -561,9 +561,9 @@ namespace PV_Size_WPF_01
         {
             if (PV_maker_comboBox.SelectedIndex != -1)
             {
-                string selManufaturer = PV_maker_comboBox.SelectedItem as string;
+                string selManufacturer = PV_maker_comboBox.SelectedItem as string;
 
-                if (!string.IsNullOrEmpty(selManufaturer))
+                if (!string.IsNullOrEmpty(selManufacturer))
                 {
                     // Keep the PV_specs_Expander value before resetting PV_maker_comboBox. Otherwise it will be changed to value of strTemp parameter
                     bool isSpecsExpanded = PV_specs.IsExpanded;
@@ -571,7 +571,7 @@ namespace PV_Size_WPF_01
                     // Populate PV type combo box
                     PV_type_comboBox.ItemsSource =
                         from module in lstModules
-                        where module.Manufacturer == selManufaturer
+                        where module.Manufacturer == selManufacturer
                         orderby module.Model
                         select module;
 
@@ -616,7 +616,7 @@ namespace PV_Size_WPF_01
             
             try
             {
-                CalculatePlantResuts(AdjustPlantResults.None);
+                CalculatePlantResults(AdjustPlantResults.None);
             }
             catch (Exception ex)
             {
@@ -656,9 +656,9 @@ namespace PV_Size_WPF_01
                 var selInverter = lstInverData.Where(inverterdata => inverterdata.Type == Inverter_type_ComboBox.SelectedItem.ToString()).FirstOrDefault();
 
                 var comparer = new TransformerDataComparer();
-                // Reloading replaces lstTramsformer, which transformer_type_SelectionChanged
+                // Reloading replaces lstTransformer, which transformer_type_SelectionChanged
                 // filters later.
-                lstTramsformer = transformerManager.GetTransformerData().ToList();
+                lstTransformer = transformerManager.GetTransformerData().ToList();
 
                 // The type list below keeps transformers whose Pmax lies strictly inside this
                 // window, without the Nw scaling used for the model list in
@@ -670,7 +670,7 @@ namespace PV_Size_WPF_01
                 List<string> transformerType = new List<string>();
 
                 // set transformer type list
-                transformerType.AddRange(from trans in lstTramsformer.Where(transformer => transformer.Pmax > transMinPower && transformer.Pmax < transMaxPower).Distinct(comparer)
+                transformerType.AddRange(from trans in lstTransformer.Where(transformer => transformer.Pmax > transMinPower && transformer.Pmax < transMaxPower).Distinct(comparer)
                                          select trans.TransformerType);
 
                 transformer_type.IsEnabled = true;
@@ -686,9 +686,9 @@ namespace PV_Size_WPF_01
 
                     // The previous type must be read before ItemsSource is cleared, because
                     // clearing it drops the selection.
-                    string previousSelectedTransofmer = string.Empty;
+                    string previousSelectedTransformer = string.Empty;
                     if (transformer_type.SelectedItem != null)
-                        previousSelectedTransofmer = transformer_type.SelectedItem.ToString();
+                        previousSelectedTransformer = transformer_type.SelectedItem.ToString();
 
                     // Replacing ItemsSource can change the expander state, so it is saved before
                     // the swap and restored after it.
@@ -698,13 +698,13 @@ namespace PV_Size_WPF_01
                     transformer_specs.IsExpanded = isSpecsExpanded;
 
                     // if the transformer type not empty then serch for the transformer type and it the transformer type available in one of items in List then set the combo bos text as the Previously selected transformer 
-                    if (!string.IsNullOrEmpty(previousSelectedTransofmer))
+                    if (!string.IsNullOrEmpty(previousSelectedTransformer))
                     {
-                        if (transformerType.Contains(previousSelectedTransofmer))
+                        if (transformerType.Contains(previousSelectedTransformer))
                         {
                             // Restoring the type by its text relies on the ComboBox matching the
                             // string to an item of the new list.
-                            transformer_type.Text = previousSelectedTransofmer;
+                            transformer_type.Text = previousSelectedTransformer;
                         }
                         else  // if the not availbe then set selected index of the transfomer -1
                         {
@@ -719,9 +719,9 @@ namespace PV_Size_WPF_01
                 else if (String.Compare(selInverter.TransformerSel, "mandatory", true) == 0) // must be a transformer
                 {
                     // format transformer set range
-                    string previousSelectedTransofmer = string.Empty;
+                    string previousSelectedTransformer = string.Empty;
                     if (transformer_type.SelectedItem != null)
-                        previousSelectedTransofmer = transformer_type.SelectedItem.ToString();
+                        previousSelectedTransformer = transformer_type.SelectedItem.ToString();
 
 
                     bool isSpecsExpanded = transformer_specs.IsExpanded;
@@ -730,11 +730,11 @@ namespace PV_Size_WPF_01
                     transformer_specs.IsExpanded = isSpecsExpanded;
 
                     // if the transformer type not empty then serch for the transformer type and it the transformer type available in one of items in List then set the combo bos text as the Previously selected transformer 
-                    if (!string.IsNullOrEmpty(previousSelectedTransofmer))
+                    if (!string.IsNullOrEmpty(previousSelectedTransformer))
                     {
-                        if (transformerType.Contains(previousSelectedTransofmer))
+                        if (transformerType.Contains(previousSelectedTransformer))
                         {
-                            transformer_type.Text = previousSelectedTransofmer;
+                            transformer_type.Text = previousSelectedTransformer;
                         }
                         else   // if the not availbe then set selected index of the transfomer -1
                         {
@@ -756,11 +756,11 @@ namespace PV_Size_WPF_01
 
                }
             }
-            // Runs whether or not an inverter is selected; without one, CalculatePlantResuts only
+            // Runs whether or not an inverter is selected; without one, CalculatePlantResults only
             // resets the outputs.
             try
             {
-                CalculatePlantResuts(AdjustPlantResults.None);
+                CalculatePlantResults(AdjustPlantResults.None);
             }
             catch (Exception ex)
             {
@@ -815,14 +815,14 @@ namespace PV_Size_WPF_01
                         // bounds included. Example: with transMinPower 50 and transMaxPower 120, a
                         // model with Nw 2 passes for Pmax 100 to 240. Ordering by Nw puts the
                         // lowest Nw first.
-                        var transPowerOrderedList = lstTramsformer
+                        var transPowerOrderedList = lstTransformer
                             .Where(transformer => transformer.TransformerType == selType && transformer.Pmax >= transformer.Nw * transMinPower && transformer.Pmax <= transformer.Nw * transMaxPower && transformer.Up == invData.Inv_vac)
                             .OrderBy(transformer => transformer.Nw);
 
 
-                        string previousSelectedTransofmer = string.Empty;
+                        string previousSelectedTransformer = string.Empty;
                         if (transformer_model.SelectedItem != null)
-                            previousSelectedTransofmer = transformer_model.SelectedItem.ToString();
+                            previousSelectedTransformer = transformer_model.SelectedItem.ToString();
 
                         bool isSpecsExpanded = transformer_specs.IsExpanded;
                         // The query is deferred, so the ComboBox enumerates it when it builds its
@@ -867,7 +867,7 @@ namespace PV_Size_WPF_01
             datastore.HasTransformer = transformer_model.SelectedIndex != -1;
             try
             {
-                CalculatePlantResuts(AdjustPlantResults.None);
+                CalculatePlantResults(AdjustPlantResults.None);
             }
             catch (Exception ex)
             {
@@ -888,7 +888,7 @@ namespace PV_Size_WPF_01
         {
             try
             {
-                CalculatePlantResuts(AdjustPlantResults.ModuleString);
+                CalculatePlantResults(AdjustPlantResults.ModuleString);
             }
             catch (Exception ex)
             {
@@ -908,7 +908,7 @@ namespace PV_Size_WPF_01
         {
             try
             {
-                CalculatePlantResuts(AdjustPlantResults.ParallelString);
+                CalculatePlantResults(AdjustPlantResults.ParallelString);
             }
             catch (Exception ex)
             {
@@ -933,11 +933,11 @@ namespace PV_Size_WPF_01
                 // TambMin with TambMax 25 validates as 0 < 25.
                 double value = String.IsNullOrEmpty(TambMin_input.Text) ? IntPtr.Zero.ToInt32() : TambMin_input.Text.TryParse();
 
-                // The validation result only styles the boxes; CalculatePlantResuts runs whether
+                // The validation result only styles the boxes; CalculatePlantResults runs whether
                 // the pair is valid or not.
                 ValidateAmbientTemperatureMinMax(value, true);
             
-                CalculatePlantResuts(AdjustPlantResults.None);
+                CalculatePlantResults(AdjustPlantResults.None);
             }
             catch (Exception ex)
             {
@@ -962,7 +962,7 @@ namespace PV_Size_WPF_01
 
                 ValidateAmbientTemperatureMinMax(value, false);
                
-                CalculatePlantResuts(AdjustPlantResults.None);
+                CalculatePlantResults(AdjustPlantResults.None);
             }
             catch (Exception ex)
             {
@@ -1423,7 +1423,7 @@ namespace PV_Size_WPF_01
                     // The consumption values below are turned into text with ToString(), and "."
                     // is then replaced by this separator. Example: "1.5" becomes "1,5" where the
                     // separator is a comma.
-                    string decimalSeperator = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                    string decimalSeparator = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
                     uiData.ArrValues[0] = Math.Round(inverterData.Inv_dc_pow, 3).ToString(CultureInfo.CurrentCulture);
                     uiData.ArrValues[1] = Math.Round(inverterData.Inv_idc_max, 2).ToString(CultureInfo.CurrentCulture);
@@ -1434,10 +1434,10 @@ namespace PV_Size_WPF_01
                     uiData.ArrValues[6] = Math.Round(inverterData.Inv_iac, 2).ToString(CultureInfo.CurrentCulture);
                     uiData.ArrValues[7] = Math.Round(inverterData.Inv_vac, 2).ToString(CultureInfo.CurrentCulture);
                     // A value of 0 shows as "n/a", and the unit column stays empty for such rows.
-                    uiData.ArrValues[8] = inverterData.invNight_Con == 0 ? "n/a" : inverterData.invNight_Con.ToString().Replace(".", decimalSeperator);
-                    uiData.ArrValues[9] = inverterData.invStandby_Con == 0 ? "n/a" : inverterData.invStandby_Con.ToString().Replace(".", decimalSeperator);
-                    uiData.ArrValues[10] = inverterData.invAuxMin_Con == 0 ? "n/a" : inverterData.invAuxMin_Con.ToString().Replace(".", decimalSeperator);
-                    uiData.ArrValues[11] = inverterData.invAuxMax_Con == 0 ? "n/a" : inverterData.invAuxMax_Con.ToString().Replace(".", decimalSeperator);
+                    uiData.ArrValues[8] = inverterData.invNight_Con == 0 ? "n/a" : inverterData.invNight_Con.ToString().Replace(".", decimalSeparator);
+                    uiData.ArrValues[9] = inverterData.invStandby_Con == 0 ? "n/a" : inverterData.invStandby_Con.ToString().Replace(".", decimalSeparator);
+                    uiData.ArrValues[10] = inverterData.invAuxMin_Con == 0 ? "n/a" : inverterData.invAuxMin_Con.ToString().Replace(".", decimalSeparator);
+                    uiData.ArrValues[11] = inverterData.invAuxMax_Con == 0 ? "n/a" : inverterData.invAuxMax_Con.ToString().Replace(".", decimalSeparator);
 
                     for (int i = 0; i < uiData.ArrLabel.Count(); i++)
                     {
@@ -1520,7 +1520,7 @@ namespace PV_Size_WPF_01
         private void DisplayPlantResults(PlantResults results, AdjustPlantResults adjustPlantResults)
         {
             // Writing these two boxes raises their TextChanged handlers, which run
-            // CalculatePlantResuts again in ModuleString or ParallelString mode. WPF raises no
+            // CalculatePlantResults again in ModuleString or ParallelString mode. WPF raises no
             // TextChanged when a TextBox is given the text it already holds, so an unchanged value
             // raises no further event.
             ModulesPerString_input.Text = results.ModuleString_MaxNum.ResultValue.ToString();

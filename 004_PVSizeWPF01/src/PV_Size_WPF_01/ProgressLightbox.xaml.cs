@@ -53,7 +53,7 @@ namespace PV_Size_WPF_01
         /// <summary>This event is triggered when the progress light box /user control is loaded; it resets the progress bar</summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PorgressWindowLoaded(object sender, RoutedEventArgs e)
+        private void ProgressWindowLoaded(object sender, RoutedEventArgs e)
         {
             this.progressBar.Value = 0;
         }
@@ -142,7 +142,7 @@ namespace PV_Size_WPF_01
                     Double totalSystemOutput = Double.MinValue;
                     ArrayList systemPerformance = null;
                     double[,] totalEnergyYield = null;
-                    double[,] perforamceRatio = null;
+                    double[,] performanceRatio = null;
 
                     try
                     {
@@ -151,14 +151,14 @@ namespace PV_Size_WPF_01
                         //parameters which receives the results computed
                         yieldCalculation.ConvertOutputValuesToUIValues(YieldCalculationMatlabOut, datastore.CablingLoss,
                             ExtensionsClass.TryParse(datastore.TotalPnominalPower), out totalSystemOutput, out systemPerformance,
-                            out totalEnergyYield, out perforamceRatio);
+                            out totalEnergyYield, out performanceRatio);
 
                         //Sets the out put value the the datastore , this will be automaticaly converted to UI value
                         //as databindings are done 
                         datastore.AnnualSystemOutput = totalSystemOutput;
                         datastore.SystemPerformance = systemPerformance;
                         datastore.TotalEnergyYield = totalEnergyYield;
-                        datastore.PerformaceRatio = perforamceRatio;
+                        datastore.PerformaceRatio = performanceRatio;
 
                         
                     }

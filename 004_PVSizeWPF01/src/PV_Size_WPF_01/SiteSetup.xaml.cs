@@ -431,7 +431,7 @@ namespace PV_Size_WPF_01
         /// </summary>
         /// <param name="latitude">Latitude of the weather station</param>
         /// <returns>integer value for  azimuth angle</returns>
-        public int GetDafaultAzimuthAngle(double latitude)
+        public int GetDefaultAzimuthAngle(double latitude)
         {
             // Latitude 0 counts as northern and gets 0.
             if (latitude < 0)
@@ -578,7 +578,7 @@ namespace PV_Size_WPF_01
                 if (!this.datastore.IsFileLoading)
                 {
                   
-                    intAzimuthAngle_UI = GetDafaultAzimuthAngle(weatherObj.Latitude);
+                    intAzimuthAngle_UI = GetDefaultAzimuthAngle(weatherObj.Latitude);
                     intTiltAngle_UI = GetDefaultTiltAngle(weatherObj.Latitude);
                 }
                 else

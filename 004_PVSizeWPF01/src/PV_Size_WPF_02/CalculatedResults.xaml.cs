@@ -95,9 +95,9 @@ namespace PV_Size_WPF_02
                 // The left axis (energy yield) and the secondary right axis (performance ratio,
                 // Series[1]) get different label colours, so each scale can be matched to its
                 // series.
-                LabelStyle leftyAxis = new LabelStyle();
-                leftyAxis.ForeColor = Color.FromArgb(0, 192, 192);
-                graphChart.ChartAreas[0].AxisY.LabelStyle = leftyAxis;
+                LabelStyle leftAxis = new LabelStyle();
+                leftAxis.ForeColor = Color.FromArgb(0, 192, 192);
+                graphChart.ChartAreas[0].AxisY.LabelStyle = leftAxis;
 
 
                 LabelStyle rightAxis = new LabelStyle();
