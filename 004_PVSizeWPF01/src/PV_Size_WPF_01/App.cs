@@ -21,7 +21,7 @@ namespace PV_Size_WPF_01
 
         static Version _ApplicationVersion;
 
-        public static string AplicationVersion
+        public static string ApplicationVersion
         {
             get { return _ApplicationVersion.Major + "." + _ApplicationVersion.Minor; }
         }
@@ -57,7 +57,7 @@ namespace PV_Size_WPF_01
             Logger.Logger.Instance.WriteLine("===========================================================================");
             // The header gives the short version here and the full four-part version on the next
             // line.
-            Logger.Logger.Instance.WriteLine("Application Name\t: PVSize " +AplicationVersion );
+            Logger.Logger.Instance.WriteLine("Application Name\t: PVSize " +ApplicationVersion );
             Logger.Logger.Instance.WriteLine("Version\t\t\t: " + _ApplicationVersion);
             Logger.Logger.Instance.WriteLine("Time\t\t\t: " + System.DateTime.Now.ToString());
             Logger.Logger.Instance.WriteLine("===========================================================================");

@@ -39,7 +39,7 @@ namespace PV_Size_WPF_01
             // A finished calculation closes the lightbox and reloads the results.
             this.ProgressLightbox_view.workdone += new WorkDoneEventHandler(CalculationDone);
              
-            Title = "PVSize " + App.AplicationVersion;
+            Title = "PVSize " + App.ApplicationVersion;
             DRAVEVIO.Logger.Logger.Instance.WriteInfo("Constructing relay command for PVSize menus....");
             // Ctrl+N and Ctrl+O run the same handlers as the File menu items, so both paths give
             // the same view changes.

@@ -947,7 +947,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
         public string ApplicationVersion
         {
            
-            get { return App.AplicationVersion; }
+            get { return App.ApplicationVersion; }
         }
 
         public string AboutBoxVersion
