@@ -95,7 +95,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
         /// returns silently when this is false: nothing is stored, nothing is announced and Dirty
         /// does not change.
         /// </summary>
-        public bool AssignementAllowed
+        public bool AssignmentAllowed
         {
             get 
             {
@@ -116,7 +116,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._Azimuth; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._Azimuth != value)
                 {
@@ -138,7 +138,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._Dirty; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._Dirty != value)
                 {
@@ -154,7 +154,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return _Tilt.ToString(System.Globalization.CultureInfo.CurrentCulture); }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._Tilt != value)
                 {
@@ -171,7 +171,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._Country; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._Country != value)
                 {
@@ -188,7 +188,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._City; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._City != value)
                 {
@@ -205,7 +205,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._Assembly_type; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._Assembly_type != value)
                 {
@@ -222,7 +222,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._Manufacturer; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._Manufacturer != value)
                 {
@@ -239,7 +239,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._Model; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._Model != value)
                 {
@@ -256,7 +256,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._Type; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._Type != value)
                 {
@@ -273,7 +273,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._TransformerType; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._TransformerType != value)
                 {
@@ -290,7 +290,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._PowerAndWindings; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._PowerAndWindings != value)
                 {
@@ -311,7 +311,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._CablingLosses; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._CablingLosses != value)
                 {
@@ -353,7 +353,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             // changes.
             set 
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 this.CablingLoss = value.TryParse();
                 this.OnPropertyChanged("CablingLossStringValue");
@@ -417,7 +417,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._CurrentCablingLossType; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._CurrentCablingLossType != value)
                 {
@@ -433,7 +433,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._Pnominal; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._Pnominal != value)
                 {
@@ -450,7 +450,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._NumberOfModules; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._NumberOfModules != value)
                 {
@@ -471,7 +471,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._PnominalSet; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._PnominalSet != value)
                 {
@@ -488,7 +488,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._NumberOfModulesSet; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._NumberOfModulesSet != value)
                 {
@@ -505,7 +505,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._AmbientTempMax; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._AmbientTempMax != value)
                 {
@@ -522,7 +522,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._AmbientTempMin; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._AmbientTempMin != value)
                 {
@@ -539,7 +539,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._NumberOfModulesPerString; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._NumberOfModulesPerString != value)
                 {
@@ -556,7 +556,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._NumberOfParellelStrings; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._NumberOfParellelStrings != value)
                 {
@@ -573,7 +573,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._NumberOfModulesPerStringSet; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._NumberOfModulesPerStringSet != value)
                 {
@@ -590,7 +590,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._NumberOfParellelStringsSet; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._NumberOfParellelStringsSet != value)
                 {
@@ -610,7 +610,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._CalculationDone; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._CalculationDone != value)
                 {
@@ -631,7 +631,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._CalculationStart; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._CalculationStart != value)
                 {
@@ -648,7 +648,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._InverterSet; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._InverterSet != value)
                 {
@@ -665,7 +665,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._ModuleSet; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._ModuleSet != value)
                 {
@@ -682,7 +682,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._LocationSet; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._LocationSet != value)
                 {
@@ -699,7 +699,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._PnominalOrModulesSet; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._PnominalOrModulesSet != value)
                 {
@@ -716,7 +716,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._HasTransformer; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._HasTransformer != value)
                 {
@@ -737,7 +737,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._UocMaxOK; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._UocMaxOK != value)
                 {
@@ -753,7 +753,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._UmppMinG800OK; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._UmppMinG800OK != value)
                 {
@@ -769,7 +769,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._UmppMinG1000OK; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._UmppMinG1000OK != value)
                 {
@@ -786,7 +786,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._ImppMaxOK; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._ImppMaxOK != value)
                 {
@@ -803,7 +803,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._PpvPinvOK; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._PpvPinvOK != value)
                 {
@@ -820,7 +820,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._PVdcOK; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._PVdcOK != value)
                 {
@@ -837,7 +837,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._UmppMinSTCOK; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._UmppMinSTCOK != value)
                 {
@@ -854,7 +854,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._ImppMaxSTCOK; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._ImppMaxSTCOK != value)
                 {
@@ -871,7 +871,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._DisconnectedAtNight; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._DisconnectedAtNight != value)
                 {
@@ -891,7 +891,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._TotalNumberofModules; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._TotalNumberofModules != value)
                 {
@@ -907,7 +907,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._NumberofInverters; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._NumberofInverters != value)
                 {
@@ -923,7 +923,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._TotalPnominalPower; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._TotalPnominalPower != value)
                 {
@@ -965,7 +965,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return _WeatherInformation; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (_WeatherInformation != value)
                 {
@@ -994,7 +994,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return _ModuleInformation; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (_ModuleInformation != value)
                 {
@@ -1010,7 +1010,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return _InverterInformation; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (_InverterInformation != value)
                 {
@@ -1026,7 +1026,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return _TransformerInformation; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (_TransformerInformation != value)
                 {
@@ -1046,7 +1046,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return _ModuleDataList; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (_ModuleDataList != value)
                 {
@@ -1062,7 +1062,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return _WeatherDataList; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (_WeatherDataList != value)
                 {
@@ -1078,7 +1078,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return _InverterDataList; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (_InverterDataList != value)
                 {
@@ -1094,7 +1094,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return _TransformerDataList; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (_TransformerDataList != value)
                 {
@@ -1115,7 +1115,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._TotalEnergyYield; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._TotalEnergyYield != value)
                 {
@@ -1135,7 +1135,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._PerformaceRatio; }
             set 
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._PerformaceRatio != value)
                 {
@@ -1155,7 +1155,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             get { return this._SystemPerformance; }
             set
             {
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._SystemPerformance != value)
                 {
@@ -1177,7 +1177,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             set 
             {
 
-                if (!AssignementAllowed) return;
+                if (!AssignmentAllowed) return;
 
                 if (this._annualSystemOutput != value)
                 {
