@@ -1640,10 +1640,10 @@ namespace PV_Size_WPF_01
         /// <summary>
         /// ValidateAmbientTemperatureMinMax is to validate TambMax is greater than TambMin method 
         /// </summary>
-        /// <param name="newAngle">New value to be added</param>
+        /// <param name="newValue">New value to be added</param>
         /// <param name="isTmin">parameter to indicate whether the parameter is TambMin or TambMax</param>
         /// <returns>return bloolean indicating wether the value is validated</returns>
-        private bool ValidateAmbientTemperatureMinMax(double newAngle, bool isTmin)
+        private bool ValidateAmbientTemperatureMinMax(double newValue, bool isTmin)
         {
 
 
@@ -1655,9 +1655,9 @@ namespace PV_Size_WPF_01
 
             if (isTmin)
             {
-                // newAngle replaces the parsed TambMin because the spinner path validates before
+                // newValue replaces the parsed TambMin because the spinner path validates before
                 // writing the new text.
-                tMin = newAngle;
+                tMin = newValue;
                
                 // Equal values are invalid: TambMin must be strictly below TambMax. Example: 25
                 // and 25 marks TambMin red.
@@ -1690,7 +1690,7 @@ namespace PV_Size_WPF_01
             }
             else
             {
-                tMax = newAngle;
+                tMax = newValue;
 
                 // The same strict rule applies from the TambMax side. On failure only TambMax is
                 // marked, and TambMin is reset to normal.

@@ -181,7 +181,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             reader.XmlResolver = null;
             System.Xml.XmlValidatingReader vreader = new System.Xml.XmlValidatingReader(reader);
             vreader.ValidationType = System.Xml.ValidationType.Schema;
-            vreader.ValidationEventHandler += new ValidationEventHandler(booksSettingsValidationEventHandler);
+            vreader.ValidationEventHandler += new ValidationEventHandler(ProjectFileValidationEventHandler);
 
             // Create a new XmlSchemaCollection to hold the schemas that you will use to validate the input document.
             System.Xml.Schema.XmlSchemaCollection schemaCol = new System.Xml.Schema.XmlSchemaCollection();
@@ -212,7 +212,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             return valueObject;
         }
 
-        public void booksSettingsValidationEventHandler(object sender, ValidationEventArgs e)
+        public void ProjectFileValidationEventHandler(object sender, ValidationEventArgs e)
         {
             // Warnings are ignored. Only errors set the message returned by Deserialize.
             if (e.Severity == XmlSeverityType.Error)
