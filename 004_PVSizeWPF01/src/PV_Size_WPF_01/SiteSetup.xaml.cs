@@ -73,7 +73,7 @@ namespace PV_Size_WPF_01
             // press, each tick moves 10 instead of 1, which is 40 degrees per second instead of 4.
             if (blnAzimuth_UpPressDown || blnAzimuth_DownPressDown)
             {
-                bool blnIncrease = (blnAzimuth_UpPressDown ? true : false);
+                bool blnIncrease = blnAzimuth_UpPressDown;
                 if ((DateTime.Now - dtTime) > TimeSpan.FromSeconds(3))
                 {
                     AzimuthAngle(10, blnIncrease);
@@ -85,7 +85,7 @@ namespace PV_Size_WPF_01
             }
             else if (blnTilt_UpPressDown || blnTilt_DownPressDown)
             {
-                bool blnIncrease = (blnTilt_UpPressDown ? true : false);
+                bool blnIncrease = blnTilt_UpPressDown;
                 if ((DateTime.Now - dtTime) > TimeSpan.FromSeconds(3))
                 {
 
