@@ -929,9 +929,9 @@ namespace PV_Size_WPF_01
             
             try
             {
-                // Empty text counts as 0, since IntPtr.Zero.ToInt32() is 0. Example: an empty
-                // TambMin with TambMax 25 validates as 0 < 25.
-                double value = String.IsNullOrEmpty(TambMin_input.Text) ? IntPtr.Zero.ToInt32() : TambMin_input.Text.TryParse();
+                // Empty text counts as 0. Example: an empty TambMin with TambMax 25 validates as
+                // 0 < 25.
+                double value = String.IsNullOrEmpty(TambMin_input.Text) ? 0 : TambMin_input.Text.TryParse();
 
                 // The validation result only styles the boxes; CalculatePlantResults runs whether
                 // the pair is valid or not.
@@ -958,7 +958,7 @@ namespace PV_Size_WPF_01
             
             try
             {
-                var value = String.IsNullOrEmpty(TambMax_input.Text) ? IntPtr.Zero.ToInt32() : TambMax_input.Text.TryParse();
+                var value = String.IsNullOrEmpty(TambMax_input.Text) ? 0 : TambMax_input.Text.TryParse();
 
                 ValidateAmbientTemperatureMinMax(value, false);
                
@@ -1649,9 +1649,9 @@ namespace PV_Size_WPF_01
 
             bool retVal = true;
 
-            double tMin = !string.IsNullOrEmpty(TambMin_input.Text) ? TambMin_input.Text.TryParse() : IntPtr.Zero.ToInt32();
+            double tMin = !string.IsNullOrEmpty(TambMin_input.Text) ? TambMin_input.Text.TryParse() : 0;
 
-            double tMax = !string.IsNullOrEmpty(TambMax_input.Text) ? TambMax_input.Text.TryParse() : IntPtr.Zero.ToInt32();
+            double tMax = !string.IsNullOrEmpty(TambMax_input.Text) ? TambMax_input.Text.TryParse() : 0;
 
             if (isTmin)
             {
@@ -1730,11 +1730,11 @@ namespace PV_Size_WPF_01
         private void TambMin(double value, bool increase)
         {
 
-            double tMin = !string.IsNullOrEmpty(TambMin_input.Text) ? TambMin_input.Text.TryParse() : IntPtr.Zero.ToInt32();
+            double tMin = !string.IsNullOrEmpty(TambMin_input.Text) ? TambMin_input.Text.TryParse() : 0;
 
             double result = tMin;
 
-            double tMax = !string.IsNullOrEmpty(TambMax_input.Text) ? TambMax_input.Text.TryParse() : IntPtr.Zero.ToInt32();
+            double tMax = !string.IsNullOrEmpty(TambMax_input.Text) ? TambMax_input.Text.TryParse() : 0;
 
             
             
@@ -1763,9 +1763,9 @@ namespace PV_Size_WPF_01
         /// <param name="increase">parametet to indicate wether the value to be increased or decreased</param>
         private void TambMax(double value, bool increase)
         {
-            double tMax = !string.IsNullOrEmpty(TambMax_input.Text) ? TambMax_input.Text.TryParse() : IntPtr.Zero.ToInt32();
+            double tMax = !string.IsNullOrEmpty(TambMax_input.Text) ? TambMax_input.Text.TryParse() : 0;
 
-            double tMin = !string.IsNullOrEmpty(TambMin_input.Text) ? TambMin_input.Text.TryParse() : IntPtr.Zero.ToInt32();
+            double tMin = !string.IsNullOrEmpty(TambMin_input.Text) ? TambMin_input.Text.TryParse() : 0;
 
             double result = tMax;
 
@@ -1797,7 +1797,7 @@ namespace PV_Size_WPF_01
 
             // The text is read in the current culture and rounded; text that is not a number
             // counts as 0.
-            var temp = String.IsNullOrEmpty(ModulesPerString_input.Text) ? IntPtr.Zero.ToInt32() : Convert.ToInt32(ModulesPerString_input.Text.TryParse());
+            var temp = String.IsNullOrEmpty(ModulesPerString_input.Text) ? 0 : Convert.ToInt32(ModulesPerString_input.Text.TryParse());
             int tempValue = temp;
             int result = tempValue;
 
@@ -1824,7 +1824,7 @@ namespace PV_Size_WPF_01
         private void ParallelString(int value, bool increase)
         {
 
-            var temp = String.IsNullOrEmpty(ParallelStrings_input.Text) ? IntPtr.Zero.ToInt32() : Convert.ToInt32(ParallelStrings_input.Text.TryParse());
+            var temp = String.IsNullOrEmpty(ParallelStrings_input.Text) ? 0 : Convert.ToInt32(ParallelStrings_input.Text.TryParse());
             int tempValue = temp;
             int result = tempValue;
 
