@@ -1797,8 +1797,7 @@ namespace PV_Size_WPF_01
 
             // The text is read in the current culture and rounded; text that is not a number
             // counts as 0.
-            var temp = String.IsNullOrEmpty(ModulesPerString_input.Text) ? 0 : Convert.ToInt32(ModulesPerString_input.Text.TryParse());
-            int tempValue = temp;
+            int tempValue = String.IsNullOrEmpty(ModulesPerString_input.Text) ? 0 : Convert.ToInt32(ModulesPerString_input.Text.TryParse());
             int result = tempValue;
 
             if (increase)
@@ -1824,8 +1823,7 @@ namespace PV_Size_WPF_01
         private void ParallelString(int value, bool increase)
         {
 
-            var temp = String.IsNullOrEmpty(ParallelStrings_input.Text) ? 0 : Convert.ToInt32(ParallelStrings_input.Text.TryParse());
-            int tempValue = temp;
+            int tempValue = String.IsNullOrEmpty(ParallelStrings_input.Text) ? 0 : Convert.ToInt32(ParallelStrings_input.Text.TryParse());
             int result = tempValue;
 
             if (increase)
