@@ -106,7 +106,7 @@ namespace Expression.Blend.DataStore.Config_DataStore
             } 
         }
 
-        private string _Azimuth = Convert.ToString("");
+        private string _Azimuth = String.Empty;
         /// <summary>
         /// Like every input below, a change is announced first and then marks the project unsaved.
         /// As a result, views hear the property before they hear Dirty.
