@@ -5,163 +5,163 @@ namespace BLPVSize
     /// </summary>
     public struct PlantResults
     {
-        private CalcParam<ulong> ax;
+        private CalcParam<ulong> moduleStringMinNum;
         /// <summary>
         /// Module string simple number
         /// </summary>
         public CalcParam<ulong> ModuleString_MinNum 
         {
-            get { return ax; }
-            set { ax = value; }
+            get { return moduleStringMinNum; }
+            set { moduleStringMinNum = value; }
         }
-        private CalcParam<ulong> ay;
+        private CalcParam<ulong> moduleStringMaxNum;
         /// <summary>
         /// Module string simple number
         /// </summary>
         public CalcParam<ulong> ModuleString_MaxNum 
         {
-            get { return ay; }
-            set { ay = value; }
+            get { return moduleStringMaxNum; }
+            set { moduleStringMaxNum = value; }
         }
 
-        private CalcParam<ulong> az;
+        private CalcParam<ulong> parallelStringNum;
         /// <summary>
         /// parallel sting number
         /// </summary>
         public CalcParam<ulong> ParallelSting_Num 
         {
-            get { return az; }
-            set { az = value; }
+            get { return parallelStringNum; }
+            set { parallelStringNum = value; }
         }
-        private CalcParam<double> ba;
+        private CalcParam<double> vocMax;
         /// <summary>
         /// PV open-circuit voltage of the array (version 6.4)
         /// </summary>
         public CalcParam<double> VocMax
         {
-            get { return ba; }
-            set { ba = value; }
+            get { return vocMax; }
+            set { vocMax = value; }
         }
-        private CalcParam<double> bb;
+        private CalcParam<double> vocMin;
         /// <summary>
         ///  PV open-circuit voltage of the array (version 6.4)
         /// </summary>
         public CalcParam<double> VocMin 
         {
-            get { return bb; }
-            set { bb = value; }
+            get { return vocMin; }
+            set { vocMin = value; }
         }
-        private CalcParam<double> bc;
+        private CalcParam<double> vmppMax;
         /// <summary>
         /// VmppMax
         /// </summary>
         public CalcParam<double> VmppMax
         {
-            get { return bc; }
-            set { bc = value; }
+            get { return vmppMax; }
+            set { vmppMax = value; }
         }
-        private CalcParam<double> bd;
+        private CalcParam<double> vmppMin;
         /// <summary>
         /// VmppMin
         /// </summary>
         public CalcParam<double> VmppMin 
         {
-            get { return bd; }
-            set { bd = value; }
+            get { return vmppMin; }
+            set { vmppMin = value; }
         }
-        private CalcParam<double> be;
+        private CalcParam<double> imppMax;
         /// <summary>
         ///  ImppMax
         /// </summary>
         public CalcParam<double> ImppMax 
         {
-            get { return be; }
-            set { be = value; }
+            get { return imppMax; }
+            set { imppMax = value; }
         }
 
-        private CalcParam<double> bf;
+        private CalcParam<double> inverterPowRatio;
         /// <summary>
         /// Inverter power ratio
         /// </summary>
         public CalcParam<double> Inverter_Pow_Ratio 
         {
-            get { return bf; }
-            set { bf = value; }
+            get { return inverterPowRatio; }
+            set { inverterPowRatio = value; }
         }
-        private CalcParam<double> bg;
+        private CalcParam<double> pvdcPower;
         /// <summary>
         ///The total calculated PV array power 
         /// </summary>
         public CalcParam<double> PVdcPower 
         {
-            get { return bg; }
-            set { bg = value; }
+            get { return pvdcPower; }
+            set { pvdcPower = value; }
         }
-        private CalcParam<double> bh;
+        private CalcParam<double> vmppMinStc;
         /// <summary>
         /// The minimum PV array voltage for MPPT 30°C for P50
         /// </summary>
         public CalcParam<double> VmppMin_Stc 
         {
-            get { return bh; }
-            set { bh = value; }
+            get { return vmppMinStc; }
+            set { vmppMinStc = value; }
         }
         /// <summary>
         /// The nominal electrical current of the PV array at STC 
         /// </summary>
-        private CalcParam<double> bi;
+        private CalcParam<double> imppMaxStc;
         public CalcParam<double> ImppMax_Stc 
         {
-            get { return bi; }
-            set { bi = value; }
+            get { return imppMaxStc; }
+            set { imppMaxStc = value; }
         }
         /// <summary>
         /// Number of the inverters
         /// </summary>
-        private CalcParam<ulong> bj;
+        private CalcParam<ulong> inverterNum;
         public CalcParam<ulong> Inverter_Num 
         {
-            get { return bj; }
-            set { bj = value; }
+            get { return inverterNum; }
+            set { inverterNum = value; }
         }
 
         /// <summary>
         /// Total number of modules
         /// </summary>
-        private CalcParam<ulong> bk;
+        private CalcParam<ulong> totalModuleNum;
         public CalcParam<ulong> Total_ModuleNum 
         {
-            get { return bk; }
-            set { bk = value; }
+            get { return totalModuleNum; }
+            set { totalModuleNum = value; }
         }
         /// <summary>
         /// Total Power
         /// </summary>
-        private CalcParam<double> bl;
+        private CalcParam<double> totalPower;
         public CalcParam<double> TotalPower 
         {
-            get { return bl; }
-            set { bl = value; }
+            get { return totalPower; }
+            set { totalPower = value; }
         }
         
-        private CalcParam<string> bm;
+        private CalcParam<string> moduleTemp1000;
         public CalcParam<string> ModuleTemp1000 
         {
-            get { return bm; }
-            set { bm = value; }
+            get { return moduleTemp1000; }
+            set { moduleTemp1000 = value; }
         }
-        private CalcParam<string> bn;
+        private CalcParam<string> moduleTemp600;
         public CalcParam<string> ModuleTemp600
         {
-            get { return bn; }
-            set { bn = value; }
+            get { return moduleTemp600; }
+            set { moduleTemp600 = value; }
         }
-        private CalcParam<string> bo;
+        private CalcParam<string> minTemp;
 
         public CalcParam<string> MinTemp
         {
-            get { return bo; }
-            set { bo = value; }
+            get { return minTemp; }
+            set { minTemp = value; }
         }
     }
 
