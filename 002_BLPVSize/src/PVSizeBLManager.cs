@@ -145,7 +145,7 @@ namespace BLPVSize
                 Info("Inverter VmppMin = {0} V; Tcell = {1:0.0} °C", inverter.Inv_vmpp_min, tcHot));
             results.ModuleString_MaxNum = new CalcParam<ulong>(modulesPerString, State(modulesPerString < minNum || modulesPerString > maxNum),
                 Info("Range {0} - {1}: inverter VdcMax = {2} V; ", minNum, maxNum, inverter.Inv_vdc_max) + window);
-            results.ParallelSting_Num = new CalcParam<ulong>(parallelStrings, State(parallelStrings > maxStrings),
+            results.ParallelString_Num = new CalcParam<ulong>(parallelStrings, State(parallelStrings > maxStrings),
                 Info("At most {0}: inverter IdcMax = {1} A, PdcMax = {2} kW", maxStrings, inverter.Inv_idc_max, inverter.Inv_dc_pow));
             results.VocMax = Figure(modulesPerString * vocCold, 1, State(modulesPerString * vocCold > inverter.Inv_vdc_max),
                 Info("Inverter VdcMax = {0} V; Tcell = {1:0.0} °C", inverter.Inv_vdc_max, tcVocMax));

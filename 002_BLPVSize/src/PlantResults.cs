@@ -26,9 +26,9 @@ namespace BLPVSize
 
         private CalcParam<ulong> parallelStringNum;
         /// <summary>
-        /// parallel sting number
+        /// parallel string number
         /// </summary>
-        public CalcParam<ulong> ParallelSting_Num 
+        public CalcParam<ulong> ParallelString_Num 
         {
             get { return parallelStringNum; }
             set { parallelStringNum = value; }

@@ -27,7 +27,7 @@ namespace PVSize.Tests
             PlantResults r = SizeSevilleLike(1000, false);
 
             Assert.Equal(new ulong[] { 19, 22, 38, 4, 3344 }, new[] { r.ModuleString_MinNum.ResultValue, r.ModuleString_MaxNum.ResultValue,
-                r.ParallelSting_Num.ResultValue, r.Inverter_Num.ResultValue, r.Total_ModuleNum.ResultValue });
+                r.ParallelString_Num.ResultValue, r.Inverter_Num.ResultValue, r.Total_ModuleNum.ResultValue });
             Assert.Equal(new[] { 956.5, 761.5, 574.1, 428.8, 100.3, 250.8, 717.2, 349.98, 1003.2 }, new[] { r.VocMax.ResultValue, r.VmppMax.ResultValue,
                 r.VmppMin.ResultValue, r.ImppMax.ResultValue, r.Inverter_Pow_Ratio.ResultValue, r.PVdcPower.ResultValue,
                 r.VmppMin_Stc.ResultValue, r.ImppMax_Stc.ResultValue, r.TotalPower.ResultValue });
@@ -41,7 +41,7 @@ namespace PVSize.Tests
         {
             PlantResults r = new PVSizeBLManager().Calculate(500UL, -10, 40, Module("NL 270 P"), Inverter("Sunconvert 20 TL"), false);
 
-            Assert.Equal(new ulong[] { 23, 3, 8, 552 }, new[] { r.ModuleString_MaxNum.ResultValue, r.ParallelSting_Num.ResultValue,
+            Assert.Equal(new ulong[] { 23, 3, 8, 552 }, new[] { r.ModuleString_MaxNum.ResultValue, r.ParallelString_Num.ResultValue,
                 r.Inverter_Num.ResultValue, r.Total_ModuleNum.ResultValue });
             Assert.Equal(149.04, r.TotalPower.ResultValue);
         }
@@ -54,7 +54,7 @@ namespace PVSize.Tests
 
             PlantResults r = manager.AdjustPlantResults(20, true, false);
 
-            Assert.Equal(new ulong[] { 20, 42, 4, 3360 }, new[] { r.ModuleString_MaxNum.ResultValue, r.ParallelSting_Num.ResultValue,
+            Assert.Equal(new ulong[] { 20, 42, 4, 3360 }, new[] { r.ModuleString_MaxNum.ResultValue, r.ParallelString_Num.ResultValue,
                 r.Inverter_Num.ResultValue, r.Total_ModuleNum.ResultValue });
             Assert.Equal(ResultParmState.Normal, r.VmppMin.ResultParmState);
             // The screen writes the layout back into its boxes, which feeds it in again unchanged.
@@ -69,7 +69,7 @@ namespace PVSize.Tests
 
             PlantResults r = manager.AdjustPlantResults(30, false, false);
 
-            Assert.Equal(new ulong[] { 22, 30, 6, 3960 }, new[] { r.ModuleString_MaxNum.ResultValue, r.ParallelSting_Num.ResultValue,
+            Assert.Equal(new ulong[] { 22, 30, 6, 3960 }, new[] { r.ModuleString_MaxNum.ResultValue, r.ParallelString_Num.ResultValue,
                 r.Inverter_Num.ResultValue, r.Total_ModuleNum.ResultValue });
             Assert.Equal(198, r.PVdcPower.ResultValue);
         }
@@ -94,8 +94,8 @@ namespace PVSize.Tests
             PlantResults single = SizeSevilleLike(700, false);
             PlantResults paired = SizeSevilleLike(700, true);
 
-            Assert.Equal(new ulong[] { 3, 36 }, new[] { single.Inverter_Num.ResultValue, single.ParallelSting_Num.ResultValue });
-            Assert.Equal(new ulong[] { 4, 27 }, new[] { paired.Inverter_Num.ResultValue, paired.ParallelSting_Num.ResultValue });
+            Assert.Equal(new ulong[] { 3, 36 }, new[] { single.Inverter_Num.ResultValue, single.ParallelString_Num.ResultValue });
+            Assert.Equal(new ulong[] { 4, 27 }, new[] { paired.Inverter_Num.ResultValue, paired.ParallelString_Num.ResultValue });
         }
 
         [Theory]

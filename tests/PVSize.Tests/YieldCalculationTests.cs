@@ -23,7 +23,7 @@ namespace PVSize.Tests
             plant = new PVSizeBLManager().Calculate(200, site.AmbientTemperatureMin, site.AmbientTemperatureMax, module, inverter, false);
             SiteSetupData setup = new SiteSetupData { Assembly_type = "Fixed", Azimuth = "0", Tilt = "30" };
             return yield.CalculateEnergyYield(site, setup, module, inverter, true, plant.ModuleString_MaxNum.ResultValue.ToString(),
-                plant.ParallelSting_Num.ResultValue.ToString(), plant.Inverter_Num.ResultValue.ToString(),
+                plant.ParallelString_Num.ResultValue.ToString(), plant.Inverter_Num.ResultValue.ToString(),
                 hasTransformer ? transformer.TransformerType : "no transformer", hasTransformer, hasTransformer ? transformer : null);
         }
 

@@ -1524,7 +1524,7 @@ namespace PV_Size_WPF_01
             // TextChanged when a TextBox is given the text it already holds, so an unchanged value
             // raises no further event.
             ModulesPerString_input.Text = results.ModuleString_MaxNum.ResultValue.ToString();
-            ParallelStrings_input.Text = results.ParallelSting_Num.ResultValue.ToString();
+            ParallelStrings_input.Text = results.ParallelString_Num.ResultValue.ToString();
 
             // The range is taken only from a full calculation, so adjusting strings keeps the
             // range shown for the first layout.
