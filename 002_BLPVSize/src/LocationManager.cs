@@ -15,9 +15,9 @@ namespace BLPVSize
         /// doubled by FormatWhereClause, so a name such as Cote d'Ivoire still yields valid query
         /// text.
         /// </summary>
-        public WeatherCollection GetCountyCitiesData(String strcountry)
+        public WeatherCollection GetCountryCitiesData(String strcountry)
         {
-            WeatherCollection rtnLoction = new WeatherCollection();
+            WeatherCollection rtnLocation = new WeatherCollection();
             // The where clause goes in front of the template's ORDER BY, where SQL expects it.
             String strQry=DBHelper.Instance.FormatString(DBHelper.Instance.SelectLocationQuery, "City").Replace(" Order by", DBHelper.Instance.FormatWhereClause(new string[] {"Country"}, new string[] {"="}, strcountry) + " Order by");
             // Writes the finished query text to the console on each call.
@@ -28,9 +28,9 @@ namespace BLPVSize
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                     WeatherData weather = ParseLocationData(dr,ds.Tables[0].Columns);
-                    rtnLoction.Add(weather);
+                    rtnLocation.Add(weather);
             }
-            return rtnLoction;
+            return rtnLocation;
         }
         /// <summary>
         /// Selects every column, so ParseLocationData fills all the fields it knows for every
@@ -38,16 +38,16 @@ namespace BLPVSize
         /// </summary>
         public WeatherCollection GetLocationData()
         {
-            WeatherCollection rtnLoction = new WeatherCollection();
+            WeatherCollection rtnLocation = new WeatherCollection();
             String strQry=DBHelper.Instance.FormatString(DBHelper.Instance.SelectLocationQuery, "*");
             Console.WriteLine(strQry);
             DataSet ds = DataAccess.Instance.ExecuteSQL(strQry);
             foreach (DataRow dr in ds.Tables[0].Rows)
             {             
                     WeatherData weather = ParseLocationData(dr, ds.Tables[0].Columns);
-                    rtnLoction.Add(weather);
+                    rtnLocation.Add(weather);
             }
-               return rtnLoction;
+               return rtnLocation;
         }
       
       /// <summary>

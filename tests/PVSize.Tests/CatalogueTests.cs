@@ -34,7 +34,7 @@ namespace PVSize.Tests
         [InlineData("Cote d'Ivoire", "Abidjan", "Yamoussoukro")]
         public void CitiesOfOneCountry(string country, string first, string second)
         {
-            WeatherCollection cities = new LocationManager().GetCountyCitiesData(country);
+            WeatherCollection cities = new LocationManager().GetCountryCitiesData(country);
 
             Assert.Equal(new[] { first, second }, cities.Select(c => c.City));
         }
