@@ -22,7 +22,7 @@ namespace BLPVSize
 
         public readonly String SelectModuleQuery ="Select {0} from Modules Order by Manufacturer ASC ";
         public readonly String SelectInverterQuery = "select {0} from Inverter order by  Pac ASC, vdcMax ASC";
-        public readonly String SelectTransforQuery ="Select {0} from Transformer order by Type ASC, Pmax ASC, Nw ASC, Pnl ASC";
+        public readonly String SelectTransformerQuery ="Select {0} from Transformer order by Type ASC, Pmax ASC, Nw ASC, Pnl ASC";
         public readonly String SelectLocationQuery = "Select {0} from Location Order by Country ASC, City ASC";
         public readonly String SelectDBVersionQuery = "Select {0} from Version";
         public readonly String SelectConstantsQuery = "Select {0} from Constants";      

@@ -11,15 +11,15 @@ namespace BLPVSize
         public TransformerCollection GetTransformerData()
         {
             TransformerCollection rtnTransformers = new TransformerCollection();
-            String strQry=DBHelper.Instance.FormatString(DBHelper.Instance.SelectTransforQuery, "*");
+            String strQry=DBHelper.Instance.FormatString(DBHelper.Instance.SelectTransformerQuery, "*");
             DataSet ds = DataAccess.Instance.ExecuteSQL(strQry);
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                    TransformerData tranformer = ParseTransformerData(dr,ds.Tables[0].Columns);
+                    TransformerData transformer = ParseTransformerData(dr,ds.Tables[0].Columns);
                     // Rows with an empty or null Type are dropped, so the returned collection can
                     // be shorter than the table.
-                    if(!String.IsNullOrEmpty(tranformer.TransformerType))
-                        rtnTransformers.Add(tranformer);
+                    if(!String.IsNullOrEmpty(transformer.TransformerType))
+                        rtnTransformers.Add(transformer);
             }
             return rtnTransformers;
         }
@@ -28,10 +28,10 @@ namespace BLPVSize
         /// negative stored value throws, and a fractional one is rounded to the nearest whole
         /// number by Convert.
         /// </summary>
-        private TransformerData ParseTransformerData(DataRow drTransformer, DataColumnCollection dccModule)
+        private TransformerData ParseTransformerData(DataRow drTransformer, DataColumnCollection dccTransformer)
         {
             TransformerData transformer = new TransformerData();
-            foreach (DataColumn c in dccModule)
+            foreach (DataColumn c in dccTransformer)
             {
                 switch (c.ToString())
                 {
