@@ -37,10 +37,10 @@ namespace BLPVSize
         /// Parses the <see cref="DataColumnCollection"/> to one 
         /// instance of <see cref="GlobalSolarRadiations"/>
         /// </summary>
-        /// <param name="drDBVersion"><see cref="DataRow"/> to use for transfer</param>
+        /// <param name="drGlobalSolarRadiation"><see cref="DataRow"/> to use for transfer</param>
         /// <param name="dccGlobalSolarRadiation"><see cref="DataColumnCollection"/> to transfer</param>
         /// <returns>an instance of <see cref="GlobalSolarRadiations"/></returns>
-        private GlobalSolarRadiations ParseGlobalSolarRadiation(DataRow drDBVersion, DataColumnCollection dccGlobalSolarRadiation)
+        private GlobalSolarRadiations ParseGlobalSolarRadiation(DataRow drGlobalSolarRadiation, DataColumnCollection dccGlobalSolarRadiation)
         {
             GlobalSolarRadiations globalSolarRadiations = new GlobalSolarRadiations();
 
@@ -54,36 +54,36 @@ namespace BLPVSize
                         // Null cells fall back to fixed values; the irradiance and temperature
                         // constants are converted to unsigned integers, so fractional values are
                         // rounded and negative values throw OverflowException.
-                        globalSolarRadiations.Mod_g_inc_100 = (drDBVersion[dataColumn] == DBNull.Value ? 100 : Convert.ToUInt64(drDBVersion[dataColumn]));
+                        globalSolarRadiations.Mod_g_inc_100 = (drGlobalSolarRadiation[dataColumn] == DBNull.Value ? 100 : Convert.ToUInt64(drGlobalSolarRadiation[dataColumn]));
                         break;
                     case "Mod_g_inc_600":
                         // The fallback for this column is 800, not the 600 its name suggests.
-                        globalSolarRadiations.Mod_g_inc_600 = (drDBVersion[dataColumn] == DBNull.Value ? 800 : Convert.ToUInt64(drDBVersion[dataColumn]));
+                        globalSolarRadiations.Mod_g_inc_600 = (drGlobalSolarRadiation[dataColumn] == DBNull.Value ? 800 : Convert.ToUInt64(drGlobalSolarRadiation[dataColumn]));
                         break;
                     case "Mod_g_inc_1000":
-                        globalSolarRadiations.Mod_g_inc_1000 = (drDBVersion[dataColumn] == DBNull.Value ? 1000 : Convert.ToUInt64(drDBVersion[dataColumn]));
+                        globalSolarRadiations.Mod_g_inc_1000 = (drGlobalSolarRadiation[dataColumn] == DBNull.Value ? 1000 : Convert.ToUInt64(drGlobalSolarRadiation[dataColumn]));
                         break;
                     case "Mod_g_inc":
-                        globalSolarRadiations.Mod_g_inc = (drDBVersion[dataColumn] == DBNull.Value ? 1100 : Convert.ToUInt64(drDBVersion[dataColumn]));
+                        globalSolarRadiations.Mod_g_inc = (drGlobalSolarRadiation[dataColumn] == DBNull.Value ? 1100 : Convert.ToUInt64(drGlobalSolarRadiation[dataColumn]));
                         break;
                     case "Mod_g_stc":
-                        globalSolarRadiations.Mod_g_stc = (drDBVersion[dataColumn] == DBNull.Value ? 1000 : Convert.ToUInt64(drDBVersion[dataColumn]));
+                        globalSolarRadiations.Mod_g_stc = (drGlobalSolarRadiation[dataColumn] == DBNull.Value ? 1000 : Convert.ToUInt64(drGlobalSolarRadiation[dataColumn]));
                         break;
                     case "Mod_temp_stc":
-                        globalSolarRadiations.Mod_temp_stc = (drDBVersion[dataColumn] == DBNull.Value ? 25 : Convert.ToUInt64(drDBVersion[dataColumn]));
+                        globalSolarRadiations.Mod_temp_stc = (drGlobalSolarRadiation[dataColumn] == DBNull.Value ? 25 : Convert.ToUInt64(drGlobalSolarRadiation[dataColumn]));
                         break;
                     case "TransLowerlimit_pow_mul":
                         // The two transformer multipliers default to 0.9 and 1.3, giving a band
                         // from 90% to 130% of the reference power.
-                        globalSolarRadiations.TransLowerlimit_pow_mul = (drDBVersion[dataColumn] == DBNull.Value ? 0.9 : Convert.ToDouble(drDBVersion[dataColumn]));
+                        globalSolarRadiations.TransLowerlimit_pow_mul = (drGlobalSolarRadiation[dataColumn] == DBNull.Value ? 0.9 : Convert.ToDouble(drGlobalSolarRadiation[dataColumn]));
                         break;
                     case "TransUpperlimit_pow_mul":
-                        globalSolarRadiations.TransUpperlimit_pow_mul = (drDBVersion[dataColumn] == DBNull.Value ? 1.3 : Convert.ToDouble(drDBVersion[dataColumn]));
+                        globalSolarRadiations.TransUpperlimit_pow_mul = (drGlobalSolarRadiation[dataColumn] == DBNull.Value ? 1.3 : Convert.ToDouble(drGlobalSolarRadiation[dataColumn]));
                         break;
                     case "Misc_losses":
                         // Misc_losses defaults to 4 and keeps its fractional part, unlike the
                         // integer constants above.
-                        globalSolarRadiations.Misc_losses = (drDBVersion[dataColumn] == DBNull.Value ? 4 : Convert.ToDouble(drDBVersion[dataColumn]));
+                        globalSolarRadiations.Misc_losses = (drGlobalSolarRadiation[dataColumn] == DBNull.Value ? 4 : Convert.ToDouble(drGlobalSolarRadiation[dataColumn]));
                         break;
                 }
             }
