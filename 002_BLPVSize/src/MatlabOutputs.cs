@@ -85,9 +85,9 @@ namespace BLPVSize
 
             // ToScalarDouble expects a single element. A yearly field returned as a vector or
             // matrix will not convert here.
-            this.YeEnergyPV = (double)eB.ToScalarDouble();
-            this.YeEnergyDC = (double)eD.ToScalarDouble();
-            this.YeInvTotalLoss = (double)eF.ToScalarDouble();
+            this.YeEnergyPV = eB.ToScalarDouble();
+            this.YeEnergyDC = eD.ToScalarDouble();
+            this.YeInvTotalLoss = eF.ToScalarDouble();
 
             this.MoEnergyAC = (double[,])eH.ToArray();
             this.MoYf = (double[,])eI.ToArray();
@@ -100,16 +100,16 @@ namespace BLPVSize
             // auxiliary-consumption name on this side maps to the inverter consumption result.
             this.MoAuxConsumption = (double[,])eO.ToArray();
 
-            this.YeEnergyAC = (double)yearEnergyAC.ToScalarDouble();
-            this.YeYf = (double)yearYf.ToScalarDouble();
-            this.YeYr = (double)yearYr.ToScalarDouble();
-            this.YePR = (double)yearPR.ToScalarDouble();
-            this.YeInvDCLoss = (double)yearInvDCLoss.ToScalarDouble();
-            this.YeInvACLoss = (double)yearInvACLoss.ToScalarDouble();
-            this.YeTfoLoss = (double)yeaTfoLoss.ToScalarDouble();
+            this.YeEnergyAC = yearEnergyAC.ToScalarDouble();
+            this.YeYf = yearYf.ToScalarDouble();
+            this.YeYr = yearYr.ToScalarDouble();
+            this.YePR = yearPR.ToScalarDouble();
+            this.YeInvDCLoss = yearInvDCLoss.ToScalarDouble();
+            this.YeInvACLoss = yearInvACLoss.ToScalarDouble();
+            this.YeTfoLoss = yeaTfoLoss.ToScalarDouble();
             // This is filled from "YearInvConsumption". It is the yearly partner of
             // MoAuxConsumption.
-            this.YeAuxConsumption = (double)yeaInvConsumption.ToScalarDouble();
+            this.YeAuxConsumption = yeaInvConsumption.ToScalarDouble();
         }
 
         /// <summary>
