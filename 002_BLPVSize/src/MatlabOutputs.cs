@@ -54,51 +54,51 @@ namespace BLPVSize
         {
             // The field names must match the structure the compiled model returns exactly. A
             // missing field or a non-numeric field fails on the casts below.
-            MWArray eY = Results.GetField("MonthEnergyPV");
-            MWNumericArray eB = (MWNumericArray)Results.GetField("YearEnergyPV");
-            MWArray eC = Results.GetField("MonthEnergyDC");
-            MWNumericArray eD = (MWNumericArray)Results.GetField("YearEnergyDC");
-            MWArray eE = Results.GetField("MonthInvTotalLoss");
-            MWNumericArray eF = (MWNumericArray)Results.GetField("YearInvTotalLoss");
-            MWArray eH = Results.GetField("MonthEnergyAC");
+            MWArray monthEnergyPV = Results.GetField("MonthEnergyPV");
+            MWNumericArray yearEnergyPV = (MWNumericArray)Results.GetField("YearEnergyPV");
+            MWArray monthEnergyDC = Results.GetField("MonthEnergyDC");
+            MWNumericArray yearEnergyDC = (MWNumericArray)Results.GetField("YearEnergyDC");
+            MWArray monthInvTotalLoss = Results.GetField("MonthInvTotalLoss");
+            MWNumericArray yearInvTotalLoss = (MWNumericArray)Results.GetField("YearInvTotalLoss");
+            MWArray monthEnergyAC = Results.GetField("MonthEnergyAC");
             MWNumericArray yearEnergyAC = (MWNumericArray)Results.GetField("YearEnergyAC");
-            MWArray eI = Results.GetField("MonthYf");
+            MWArray monthYf = Results.GetField("MonthYf");
             MWNumericArray yearYf = (MWNumericArray)Results.GetField("YearYf");
-            MWArray eJ = Results.GetField("MonthYr");
+            MWArray monthYr = Results.GetField("MonthYr");
             MWNumericArray yearYr = (MWNumericArray)Results.GetField("YearYr");
-            MWArray eK = Results.GetField("MonthPR");
+            MWArray monthPR = Results.GetField("MonthPR");
             MWNumericArray yearPR = (MWNumericArray)Results.GetField("YearPR");
-            MWArray eL = Results.GetField("MonthInvDCLoss");
+            MWArray monthInvDCLoss = Results.GetField("MonthInvDCLoss");
             MWNumericArray yearInvDCLoss = (MWNumericArray)Results.GetField("YearInvDCLoss");
-            MWArray eM = Results.GetField("MonthInvACLoss");
+            MWArray monthInvACLoss = Results.GetField("MonthInvACLoss");
             MWNumericArray yearInvACLoss = (MWNumericArray)Results.GetField("YearInvACLoss");
-            MWArray eN = Results.GetField("MonthTfoLoss");
-            MWNumericArray yeaTfoLoss = (MWNumericArray)Results.GetField("YearTfoLoss");
-            MWArray eO = Results.GetField("MonthInvConsumption");
-            MWNumericArray yeaInvConsumption = (MWNumericArray)Results.GetField("YearInvConsumption");            
+            MWArray monthTfoLoss = Results.GetField("MonthTfoLoss");
+            MWNumericArray yearTfoLoss = (MWNumericArray)Results.GetField("YearTfoLoss");
+            MWArray monthInvConsumption = Results.GetField("MonthInvConsumption");
+            MWNumericArray yearInvConsumption = (MWNumericArray)Results.GetField("YearInvConsumption");            
             
             // The (double[,]) cast only holds if the model returns a real double matrix. Callers
             // read these as 1x12 arrays, indexing [0, month] with month 0 to 11.
-            this.MoEnergyPV = (double[,])eY.ToArray();
-            this.MoEnergyDC = (double[,])eC.ToArray();
-            this.MoInvTotalLoss = (double[,])eE.ToArray();
+            this.MoEnergyPV = (double[,])monthEnergyPV.ToArray();
+            this.MoEnergyDC = (double[,])monthEnergyDC.ToArray();
+            this.MoInvTotalLoss = (double[,])monthInvTotalLoss.ToArray();
 
             // ToScalarDouble expects a single element. A yearly field returned as a vector or
             // matrix will not convert here.
-            this.YeEnergyPV = eB.ToScalarDouble();
-            this.YeEnergyDC = eD.ToScalarDouble();
-            this.YeInvTotalLoss = eF.ToScalarDouble();
+            this.YeEnergyPV = yearEnergyPV.ToScalarDouble();
+            this.YeEnergyDC = yearEnergyDC.ToScalarDouble();
+            this.YeInvTotalLoss = yearInvTotalLoss.ToScalarDouble();
 
-            this.MoEnergyAC = (double[,])eH.ToArray();
-            this.MoYf = (double[,])eI.ToArray();
-            this.MoYr = (double[,])eJ.ToArray();
-            this.MoPR = (double[,])eK.ToArray();
-            this.MoInvDCLoss = (double[,])eL.ToArray();
-            this.MoInvACLoss = (double[,])eM.ToArray();
-            this.MoTfoLoss = (double[,])eN.ToArray();
+            this.MoEnergyAC = (double[,])monthEnergyAC.ToArray();
+            this.MoYf = (double[,])monthYf.ToArray();
+            this.MoYr = (double[,])monthYr.ToArray();
+            this.MoPR = (double[,])monthPR.ToArray();
+            this.MoInvDCLoss = (double[,])monthInvDCLoss.ToArray();
+            this.MoInvACLoss = (double[,])monthInvACLoss.ToArray();
+            this.MoTfoLoss = (double[,])monthTfoLoss.ToArray();
             // This is filled from the model's "MonthInvConsumption" field, so the
             // auxiliary-consumption name on this side maps to the inverter consumption result.
-            this.MoAuxConsumption = (double[,])eO.ToArray();
+            this.MoAuxConsumption = (double[,])monthInvConsumption.ToArray();
 
             this.YeEnergyAC = yearEnergyAC.ToScalarDouble();
             this.YeYf = yearYf.ToScalarDouble();
@@ -106,10 +106,10 @@ namespace BLPVSize
             this.YePR = yearPR.ToScalarDouble();
             this.YeInvDCLoss = yearInvDCLoss.ToScalarDouble();
             this.YeInvACLoss = yearInvACLoss.ToScalarDouble();
-            this.YeTfoLoss = yeaTfoLoss.ToScalarDouble();
+            this.YeTfoLoss = yearTfoLoss.ToScalarDouble();
             // This is filled from "YearInvConsumption". It is the yearly partner of
             // MoAuxConsumption.
-            this.YeAuxConsumption = yeaInvConsumption.ToScalarDouble();
+            this.YeAuxConsumption = yearInvConsumption.ToScalarDouble();
         }
 
         /// <summary>

@@ -288,22 +288,22 @@ namespace BLPVSize
 
             #region Arrays Defenition
 
-            double[,] eY = ArrayResults.MonthEnergyPV();
-            double[,] eC = ArrayResults.MonthEnergyDC();
-            double[,] eE = ArrayResults.MonthInvTotalLoss();
+            double[,] monthEnergyPV = ArrayResults.MonthEnergyPV();
+            double[,] monthEnergyDC = ArrayResults.MonthEnergyDC();
+            double[,] monthInvTotalLoss = ArrayResults.MonthInvTotalLoss();
 
-            double eB = ArrayResults.YearEnergyPV();
-            double eD = ArrayResults.YearEnergyDC();
-            double eF = ArrayResults.YearInvTotalLoss();
+            double yearEnergyPV = ArrayResults.YearEnergyPV();
+            double yearEnergyDC = ArrayResults.YearEnergyDC();
+            double yearInvTotalLoss = ArrayResults.YearInvTotalLoss();
 
-            double[,] eH = ArrayResults.MonthEnergyAC();
-            double[,] eI = ArrayResults.MonthYf();
-            double[,] eJ = ArrayResults.MonthYr();
-            double[,] eK = ArrayResults.MonthPR();
-            double[,] eL = ArrayResults.MonthInvDCLoss();
-            double[,] eM = ArrayResults.MonthInvACLoss();
-            double[,] eN = ArrayResults.MonthTfoLoss();
-            double[,] eO = ArrayResults.MonthAuxConsumption();
+            double[,] monthEnergyAC = ArrayResults.MonthEnergyAC();
+            double[,] monthYf = ArrayResults.MonthYf();
+            double[,] monthYr = ArrayResults.MonthYr();
+            double[,] monthPR = ArrayResults.MonthPR();
+            double[,] monthInvDCLoss = ArrayResults.MonthInvDCLoss();
+            double[,] monthInvACLoss = ArrayResults.MonthInvACLoss();
+            double[,] monthTfoLoss = ArrayResults.MonthTfoLoss();
+            double[,] monthInvConsumption = ArrayResults.MonthAuxConsumption();
 
             double yearEnergyAC = ArrayResults.YearEnergyAC();
             double yearYf = ArrayResults.YearYf();
@@ -311,13 +311,13 @@ namespace BLPVSize
             double yearPR = ArrayResults.YearPR();
             double yearInvDCLoss = ArrayResults.YearInvDCLoss();
             double yearInvACLoss = ArrayResults.YearInvACLoss();
-            double yeaTfoLoss = ArrayResults.YearTfoLoss();
-            double yeaInvConsumption = ArrayResults.YearAuxConsumption();
+            double yearTfoLoss = ArrayResults.YearTfoLoss();
+            double yearInvConsumption = ArrayResults.YearAuxConsumption();
 
 
             // The columns are month, reference yield, cabling plus misc losses, transformer loss,
             // produced energy, specific yield and PR.
-            string[,] eP = new string[13, 7];
+            string[,] outputTable = new string[13, 7];
 
             #endregion
             
@@ -326,46 +326,46 @@ namespace BLPVSize
             {
                 if (i != 12)
                 {
-                    double _energyPV = eY[0, i];
-                    double _energyAC = eH[0, i];
-                    eP[i, 0] = month[0, i];
-                    eP[i, 1] = Math.Round(eJ[0, i]).ToString(CultureInfo.CurrentCulture);
+                    double _energyPV = monthEnergyPV[0, i];
+                    double _energyAC = monthEnergyAC[0, i];
+                    outputTable[i, 0] = month[0, i];
+                    outputTable[i, 1] = Math.Round(monthYr[0, i]).ToString(CultureInfo.CurrentCulture);
                     double _cablingLoss = _energyPV - _energyAC;
                     // The misc loss is a percentage of AC energy. For example, cablingLoss 1 plus
                     // Misc_losses 2 on 1000 AC gives 30.
                     double _miscLoss = ((cablingLoss + Globals.Misc_losses) / 100.0) * (_energyAC);
-                    eP[i, 2] = Math.Round(((_cablingLoss) + (_miscLoss))).ToString(CultureInfo.CurrentCulture);
-                    // eN is read as a percentage of PV energy. For example, 2 on 1000 gives 20,
-                    // and the result is rounded before it is reused.
-                    double _transformerLoss = Math.Round((_energyPV) * (eN[0, i] / 100.0));
-                    eP[i, 3] = (_transformerLoss).ToString(CultureInfo.CurrentCulture);
-                    eP[i, 4] = Math.Round((_energyAC) - ((_miscLoss) + (_transformerLoss))).ToString(CultureInfo.CurrentCulture);
+                    outputTable[i, 2] = Math.Round(((_cablingLoss) + (_miscLoss))).ToString(CultureInfo.CurrentCulture);
+                    // monthTfoLoss is read as a percentage of PV energy. For example, 2 on 1000 gives
+                    // 20, and the result is rounded before it is reused.
+                    double _transformerLoss = Math.Round((_energyPV) * (monthTfoLoss[0, i] / 100.0));
+                    outputTable[i, 3] = (_transformerLoss).ToString(CultureInfo.CurrentCulture);
+                    outputTable[i, 4] = Math.Round((_energyAC) - ((_miscLoss) + (_transformerLoss))).ToString(CultureInfo.CurrentCulture);
                     // The specific yield is the rounded produced energy divided by nominal power,
                     // reparsed from its current-culture text. For example, 9970 over 100 gives
                     // 100.
-                    eP[i, 5] = Math.Round(eP[i, 4].TryParse() / totalPnominalPower).ToString(CultureInfo.CurrentCulture);
+                    outputTable[i, 5] = Math.Round(outputTable[i, 4].TryParse() / totalPnominalPower).ToString(CultureInfo.CurrentCulture);
                     // PR is the specific yield over the reference yield, times 100, to one
                     // decimal. A month with a reference yield of 0 gives infinity or NaN text.
-                    eP[i, 6] = Math.Round(eP[i, 5].TryParse() / eJ[0, i] * 100.0, 1).ToString("0.0", CultureInfo.CurrentCulture);
+                    outputTable[i, 6] = Math.Round(outputTable[i, 5].TryParse() / monthYr[0, i] * 100.0, 1).ToString("0.0", CultureInfo.CurrentCulture);
                 }
 
                 else
                 {
-                    double _energyPV = eB;
+                    double _energyPV = yearEnergyPV;
                     double _energyAC = yearEnergyAC;
                     // The total row repeats the monthly formulas using the yearly scalars. It does
                     // not sum the rounded monthly rows, so its figures can differ slightly from
                     // that sum.
-                    eP[i, 0] = "Total:";
-                    eP[i, 1] = Math.Round(yearYr).ToString(CultureInfo.CurrentCulture);
+                    outputTable[i, 0] = "Total:";
+                    outputTable[i, 1] = Math.Round(yearYr).ToString(CultureInfo.CurrentCulture);
                     double _cablingLoss = _energyPV - _energyAC;
                     double _miscLoss = ((cablingLoss + Globals.Misc_losses) / 100.0) * (_energyAC);
-                    eP[i, 2] = Math.Round(((_cablingLoss) + (_miscLoss))).ToString(CultureInfo.CurrentCulture);
-                    double _transformerLoss = Math.Round((_energyPV) * (yeaTfoLoss / 100.0));
-                    eP[i, 3] = (_transformerLoss).ToString(CultureInfo.CurrentCulture);
-                    eP[i, 4] = Math.Round((_energyAC) - ((_miscLoss) + (_transformerLoss))).ToString(CultureInfo.CurrentCulture);
-                    eP[i, 5] = Math.Round(eP[i, 4].TryParse() / totalPnominalPower).ToString(CultureInfo.CurrentCulture);
-                    eP[i, 6] = Math.Round(eP[i, 5].TryParse() / yearYr * 100.0, 1).ToString("0.0", CultureInfo.CurrentCulture);
+                    outputTable[i, 2] = Math.Round(((_cablingLoss) + (_miscLoss))).ToString(CultureInfo.CurrentCulture);
+                    double _transformerLoss = Math.Round((_energyPV) * (yearTfoLoss / 100.0));
+                    outputTable[i, 3] = (_transformerLoss).ToString(CultureInfo.CurrentCulture);
+                    outputTable[i, 4] = Math.Round((_energyAC) - ((_miscLoss) + (_transformerLoss))).ToString(CultureInfo.CurrentCulture);
+                    outputTable[i, 5] = Math.Round(outputTable[i, 4].TryParse() / totalPnominalPower).ToString(CultureInfo.CurrentCulture);
+                    outputTable[i, 6] = Math.Round(outputTable[i, 5].TryParse() / yearYr * 100.0, 1).ToString("0.0", CultureInfo.CurrentCulture);
                 }
             }
             
@@ -376,19 +376,19 @@ namespace BLPVSize
             double _annualSystemOutput = 0;
 
             i = 0;
-            for (; i < eP.GetLength(0); i++)
+            for (; i < outputTable.GetLength(0); i++)
             {
-                _systemPerformance.Add(new OutputPredictionData { Month = eP[i, 0], SolarEnergyAvailability = eP[i, 1], LossesCabling = eP[i, 2], LossesTransformer = eP[i, 3], ProducedEnergy = eP[i, 4], TotalYield = eP[i, 5], PR = eP[i, 6] });
+                _systemPerformance.Add(new OutputPredictionData { Month = outputTable[i, 0], SolarEnergyAvailability = outputTable[i, 1], LossesCabling = outputTable[i, 2], LossesTransformer = outputTable[i, 3], ProducedEnergy = outputTable[i, 4], TotalYield = outputTable[i, 5], PR = outputTable[i, 6] });
 
                 if (i <= 11)
                 {
                     // These values are parsed back from the rounded strings, so they carry the
                     // display rounding of whole units and one-decimal PR.
-                    _totalEnergyYield[0, i] = eP[i, 5].TryParse();
-                    _performaceRatio[0, i] = eP[i, 6].TryParse();
+                    _totalEnergyYield[0, i] = outputTable[i, 5].TryParse();
+                    _performaceRatio[0, i] = outputTable[i, 6].TryParse();
                 }
 
-                if (i == 12) _annualSystemOutput = eP[i, 5].TryParse();
+                if (i == 12) _annualSystemOutput = outputTable[i, 5].TryParse();
             }
 
             annualSystemOutput = _annualSystemOutput;
