@@ -278,8 +278,8 @@ namespace BLPVSize
         /// <param name="annualSystemOutput">Returned "Annual System Output" (kWh) in the outFlag (ref) Parameter</param>
         /// <param name="systemPerformance">Returned "System Performance" ArrayList with Tupple Objects in the outFlag (ref) Parameter</param>
         /// <param name="totalEnergyYield">Returned Total Energy Yield[,] Array in the outFlag (ref) Parameter</param>
-        /// <param name="performaceRatio">Returned Performace Ratio[,] Array in the outFlag (ref) Parameter</param>
-        public void ConvertOutputValuesToUIValues(MWStructArray PVSizeResults, double cablingLoss, double totalPnominalPower, out double annualSystemOutput, out ArrayList systemPerformance, out double[,] totalEnergyYield, out double[,] performaceRatio)
+        /// <param name="performanceRatio">Returned Performance Ratio[,] Array in the outFlag (ref) Parameter</param>
+        public void ConvertOutputValuesToUIValues(MWStructArray PVSizeResults, double cablingLoss, double totalPnominalPower, out double annualSystemOutput, out ArrayList systemPerformance, out double[,] totalEnergyYield, out double[,] performanceRatio)
         {   
             DRAVEVIO.Logger.Logger.Instance.WriteInfo("Results Converted to Native C# double and double Arrays");
             // Builds 13 rows of 7 text columns, with rows 0–11 for the months and row 12 for the
@@ -372,7 +372,7 @@ namespace BLPVSize
             ArrayList _systemPerformance = new ArrayList();
             // These arrays hold only the 12 months. The total row's specific yield goes to
             // annualSystemOutput instead.
-            double[,] _totalEnergyYield = new double[1, 12]; double[,] _performaceRatio = new double[1, 12];
+            double[,] _totalEnergyYield = new double[1, 12]; double[,] _performanceRatio = new double[1, 12];
             double _annualSystemOutput = 0;
 
             i = 0;
@@ -385,7 +385,7 @@ namespace BLPVSize
                     // These values are parsed back from the rounded strings, so they carry the
                     // display rounding of whole units and one-decimal PR.
                     _totalEnergyYield[0, i] = outputTable[i, 5].TryParse();
-                    _performaceRatio[0, i] = outputTable[i, 6].TryParse();
+                    _performanceRatio[0, i] = outputTable[i, 6].TryParse();
                 }
 
                 if (i == 12) _annualSystemOutput = outputTable[i, 5].TryParse();
@@ -394,7 +394,7 @@ namespace BLPVSize
             annualSystemOutput = _annualSystemOutput;
             systemPerformance = _systemPerformance;
             totalEnergyYield = _totalEnergyYield;
-            performaceRatio = _performaceRatio;
+            performanceRatio = _performanceRatio;
         }
 
         /// <summary>
