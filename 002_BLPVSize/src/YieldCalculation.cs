@@ -190,7 +190,7 @@ namespace BLPVSize
             DRAVEVIO.Logger.Logger.Instance.WriteInfo("Assigning PV Inverter parameters into Matlab structure array");
             // Convert.ToInt32 and ToInt64 throw on non-numeric text and return 0 on null. An
             // inverter count of 0 leads to a division by zero below.
-            int num1 = System.Convert.ToInt32(numberOfModulesPerString); int num2 = System.Convert.ToInt32(numberOfParellelStrings); long invs = System.Convert.ToInt64(numberofInverters);
+            int modulesPerString = System.Convert.ToInt32(numberOfModulesPerString); int parallelStrings = System.Convert.ToInt32(numberOfParellelStrings); long invs = System.Convert.ToInt64(numberofInverters);
             int systemTrans = 0;
             // A transformer is modelled only when hasTransformer is true and the type is neither
             // empty nor "no transformer".
@@ -245,7 +245,7 @@ namespace BLPVSize
 
             // systemTrans is passed twice, in the fourth and last positions, to fill two sizing
             // parameters.
-            MWStructArray sizings = InputFunc.InputSizing(num1, num2, invs, systemTrans, disconnectTransAtNight, nw, trafoPerInv, systemTrans);
+            MWStructArray sizings = InputFunc.InputSizing(modulesPerString, parallelStrings, invs, systemTrans, disconnectTransAtNight, nw, trafoPerInv, systemTrans);
             Console.WriteLine("System Sizing Parameters:  ====================================||");
             Console.WriteLine(sizings);
 
