@@ -34,16 +34,16 @@ namespace BLPVSize
         /// <summary>
         /// To decrypt the encrypted connection string in .config file
         /// </summary>
-        /// <param name="encrptyedText"></param>
+        /// <param name="encryptedText"></param>
         /// <returns></returns>
-        public string Decrypt(string encrptyedText)
+        public string Decrypt(string encryptedText)
         {
             //Decrypt our string with the key and iv (same as encrypt)
             Byte[] key = new UnicodeEncoding().GetBytes("zero");
             Byte[] iv = key;
             DESCryptoServiceProvider cryptic = new DESCryptoServiceProvider();
 
-            MemoryStream ms = new MemoryStream(Convert.FromBase64String(encrptyedText));
+            MemoryStream ms = new MemoryStream(Convert.FromBase64String(encryptedText));
             CryptoStream cs = new CryptoStream(ms, cryptic.CreateDecryptor(key, iv), CryptoStreamMode.Read);
             StreamReader sr = new StreamReader(cs);
             return sr.ReadToEnd();
@@ -59,9 +59,9 @@ namespace BLPVSize
             string configPath = applicationPath + ".config";
             doc.Load(configPath);
             //Select coneection strings
-            XmlNode o = doc.DocumentElement.SelectSingleNode("appSettings");
-            XmlNode node3 = o.LastChild.Attributes.GetNamedItem("value");
-            return Decrypt(node3.InnerText);
+            XmlNode appSettingsNode = doc.DocumentElement.SelectSingleNode("appSettings");
+            XmlNode valueNode = appSettingsNode.LastChild.Attributes.GetNamedItem("value");
+            return Decrypt(valueNode.InnerText);
 
         }
         /// <summary>
