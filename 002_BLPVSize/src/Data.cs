@@ -58,8 +58,7 @@ namespace BLPVSize
                 OleDbCommand objCommand = new OleDbCommand(SQL, objConnection);
                 // The caller must close the returned reader. The method returns null when an
                 // OleDbException occurs.
-                OleDbDataReader objReader = objCommand.ExecuteReader();
-                return objReader;
+                return objCommand.ExecuteReader();
             }
             catch (OleDbException ex)
             {
@@ -78,8 +77,7 @@ namespace BLPVSize
                 OleDbCommand objCommand = new OleDbCommand(SQL, objConnection);
                 foreach (object parameter in parameters)
                     objCommand.Parameters.AddWithValue("?", parameter);
-                OleDbDataReader objReader = objCommand.ExecuteReader();
-                return objReader;
+                return objCommand.ExecuteReader();
             }
             catch (OleDbException ex)
             {
@@ -99,8 +97,7 @@ namespace BLPVSize
                 // The cast expects an Int32 result, as a COUNT yields. Any other type throws
                 // InvalidCastException, which is not caught here; a database error is printed
                 // and thrown on, so that a failed count is not taken for zero.
-                int intRowCount = (int)objCommand.ExecuteScalar();
-                return intRowCount;
+                return (int)objCommand.ExecuteScalar();
             }
             catch (OleDbException ex)
             {
@@ -119,8 +116,7 @@ namespace BLPVSize
                 OleDbCommand objCommand = new OleDbCommand(SQL, objConnection);
                 foreach (object parameter in parameters)
                     objCommand.Parameters.AddWithValue("?", parameter);
-                int intRowCount = (int)objCommand.ExecuteScalar();
-                return intRowCount;
+                return (int)objCommand.ExecuteScalar();
             }
             catch (OleDbException ex)
             {
