@@ -32,7 +32,7 @@ namespace BLPVSize
                 objData = new Data();
                 colInverters = new HashList();
                 Globals.ReturnType returnType;
-                returnType = objData.OpenConnection("Modules.accdb", dbpath);
+                returnType = objData.OpenConnection(DBHelper.DBName, dbpath);
                 if (returnType.Equals(Globals.ReturnType.Success))
                 {
                     #region Fill Inverter HashList

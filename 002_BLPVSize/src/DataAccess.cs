@@ -94,7 +94,7 @@ namespace BLPVSize
                 // file.
                 return DBHelper.Instance.FormatString(DBHelper.Instance.ConnectionString,
                 Util.Instance.ReadString(Assembly.GetExecutingAssembly().Location),
-                DBFullPath, "Jet OLEDB", SystemDBFullPath);
+                DBFullPath, DBHelper.Provider, SystemDBFullPath);
             }
         }
 
@@ -103,7 +103,7 @@ namespace BLPVSize
         /// </summary>
         public string DBFullPath
         {
-            get { return databasePath + "Modules.accdb"; }
+            get { return databasePath + DBHelper.DBName; }
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace BLPVSize
         /// </summary>
         public string SystemDBFullPath
         {
-            get { return databasePath + "SYSTEM.mdw"; }
+            get { return databasePath + DBHelper.SystemDBName; }
         }
     }
 
