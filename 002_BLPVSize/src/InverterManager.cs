@@ -15,7 +15,7 @@ namespace BLPVSize
 
             // "*" is passed as the format argument to the query template, so the template decides
             // which columns come back. ParseInverterData tolerates any subset of the columns.
-            string sqlInverter = DBHelper.Instance.FormatString(DBHelper.Instance.SelectInverterQuery, new object[] { "*" });
+            string sqlInverter = DBHelper.Instance.FormatString(DBHelper.Instance.SelectInverterQuery, "*");
             DataSet dsInverter = DataAccess.Instance.ExecuteSQL(sqlInverter);
 
             // Only the first table of the returned DataSet is read. The same column collection is
